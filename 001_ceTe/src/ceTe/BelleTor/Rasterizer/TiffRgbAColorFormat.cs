@@ -1,0 +1,16 @@
+namespace ceTe.BelleTor.Rasterizer
+{
+    /// <summary>
+    /// This class describes properties of a RGBA color to be used when drawing a PDF to TIFF.
+    /// </summary>
+    public class TiffRgbAColorFormat : TiffColorFormat
+    {
+        internal override TiffColorKind _Deleted
+        {
+            get
+            {
+                return TiffColorKind.Rgba;
+            }
+        }
+    }
+}

@@ -1,0 +1,94 @@
+using System.Drawing.Imaging;
+
+
+namespace ceTe.BelleTor.Rasterizer
+{
+	public class BmpImageFormat : ImageFormat
+	{
+
+		public BmpImageFormat(BmpColorFormat colorFormat)
+		{
+			this.colorFormat = colorFormat;
+			base.AntiAliasing = true;
+		}
+
+
+		public BmpColorFormat ColorFormat
+		{
+			get
+			{
+				return this.colorFormat;
+			}
+			set
+			{
+				this.colorFormat = value;
+			}
+		}
+
+
+		internal override int ComponentCount
+		{
+			get
+			{
+				if (this.colorFormat.ColorType == h.b)
+				{
+					return 1;
+				}
+				return 3;
+			}
+		}
+
+
+		internal override PixelFormat OutputPixelFormat
+		{
+			get
+			{
+				if (this.colorFormat.ColorType == h.b)
+				{
+					return PixelFormat.Format8bppIndexed;
+				}
+				return PixelFormat.Format24bppRgb;
+			}
+		}
+
+
+		internal override int ColorMode
+		{
+			get
+			{
+				if (this.colorFormat.ColorType == h.b)
+				{
+					return 1;
+				}
+				return 2;
+			}
+		}
+
+
+		internal override EncoderParameters GetEncoderParameters()
+		{
+			return null;
+		}
+
+
+		internal override string MimeType
+		{
+			get
+			{
+				return "image/bmp";
+			}
+		}
+
+
+		internal override k FormatType
+		{
+			get
+			{
+				return k.a;
+			}
+		}
+
+
+		private BmpColorFormat colorFormat;
+	}
+}

@@ -1,0 +1,106 @@
+namespace ceTe.BelleTor.Rasterizer
+{
+	public class FixedImageSize : ImageSize
+	{
+		
+		public float Width
+		{
+			get
+			{
+				return this.width;
+			}
+			set
+			{
+				if (value <= 0f)
+				{
+					throw new PdfRasterizerException("Invalid Width.");
+				}
+				this.width = value;
+			}
+		}
+		
+		public float Height
+		{
+			get
+			{
+				return this.height;
+			}
+			set
+			{
+				if (value <= 0f)
+				{
+					throw new PdfRasterizerException("Invalid Height.");
+				}
+				this.height = value;
+			}
+		}
+		
+		public UnitType UnitType
+		{
+			get
+			{
+				return this.unitType;
+			}
+			set
+			{
+				this.unitType = value;
+			}
+		}
+		
+		public override float HorizontalDpi
+		{
+			get
+			{
+				return this.horizontalDpi;
+			}
+			set
+			{
+				if (value <= 0f)
+				{
+					throw new PdfRasterizerException("Invalid HorizontalDpi.");
+				}
+				this.horizontalDpi = value;
+			}
+		}
+		
+		public override float VerticalDpi
+		{
+			get
+			{
+				return this.verticalDpi;
+			}
+			set
+			{
+				if (value <= 0f)
+				{
+					throw new PdfRasterizerException("Invalid VerticalDpi.");
+				}
+				this.verticalDpi = value;
+			}
+		}
+
+		internal override PixelSize ComputePixelSize(InputPdfPage page)
+		{
+			float num = this.width;
+			float num2 = this.horizontalDpi * num;
+			float num3 = this.height;
+			float num4 = this.verticalDpi * num3;
+			switch (this.unitType)
+			{
+			case UnitType.Millimeter:
+				return new PixelSize((int)((double)num2 / 25.399999618530273 + 0.5), (int)((double)num4 / 25.399999618530273 + 0.5));
+			case UnitType.Inch:
+				return new PixelSize((int)(num2 + 0.5), (int)(num4 + 0.5));
+			case UnitType.Point:
+			default:
+				return new PixelSize((int)((double)num2 / 72.0 + 0.5), (int)((double)num4 / 72.0 + 0.5));
+			}
+		}
+
+		private float horizontalDpi;
+		private float verticalDpi;
+		private float width;
+		private float height;
+		private UnitType unitType;
+	}
+}

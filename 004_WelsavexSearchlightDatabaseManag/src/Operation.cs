@@ -1,0 +1,8 @@
+namespace Welsavex.Searchlight.DatabaseManager
+{
+    internal enum Operation
+    {
+        UpdateLibraryLocations = 0,
+        DeleteLocationsFromLibrary = 1,
+    }
+}

@@ -1,0 +1,33 @@
+using global::System;
+using global::System.ComponentModel;
+using global::System.Diagnostics;
+using global::System.Runtime.ExceptionServices;
+using global::System.Runtime.InteropServices;
+using global::System.Runtime.InteropServices.ComTypes;
+using global::System.Runtime.Versioning;
+using global::System.Text;
+
+namespace IDRSNET
+{
+	public partial class CAdvancedDespeckle : CObjIdrs, IDisposable
+	{
+		internal unsafe IDRS.CAdvancedDespeckle* m_pAdvancedDespeckle;
+
+		private void Destroy()
+		{
+			CloseAndReleaseMemory();
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([param: MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			CloseAndReleaseMemory();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

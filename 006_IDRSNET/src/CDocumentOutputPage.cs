@@ -1,0 +1,36 @@
+using global::System;
+using global::System.Collections;
+using global::System.Collections.Generic;
+using global::System.ComponentModel;
+using global::System.Diagnostics;
+using global::System.Drawing;
+using global::System.Runtime.ExceptionServices;
+using global::System.Runtime.InteropServices;
+using global::System.Runtime.InteropServices.ComTypes;
+using global::System.Runtime.Versioning;
+using global::System.Text;
+
+namespace IDRSNET
+{
+	public partial class CDocumentOutputPage : IDisposable
+	{
+		internal unsafe IDRS.DOCUMENT_OUTPUT.CDocumentOutputPage* m_pDocOutputPage;
+
+		private void Destroy()
+		{
+			CloseAndReleaseMemory();
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([param: MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			CloseAndReleaseMemory();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

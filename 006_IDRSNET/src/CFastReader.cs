@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace IDRSNET
+{
+	public partial class CFastReader : IDisposable
+	{
+		unsafe internal IDRS.CFastReader* m_pUnmanagedObject;
+		unsafe private CAdvancedDecisionHelper*
+			m_pobjAdvancedDecisionHelper;
+		private void Destroy()
+		{
+			ReleaseResources();
+		}
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				ReleaseResources();
+			}
+			else
+			{
+				ReleaseResources();
+			}
+		}
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Runtime.InteropServices;
+namespace IDRSNET {
+public class CImageLoadOptionsTiff : CImageLoadOptions
+{
+    public unsafe uint PageIndex
+    {
+        get
+        {
+            uint pageIndex;
+            try
+            {
+                pageIndex = Module1.fgt((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return pageIndex;
+        }
+        set
+        {
+            Module1.fgu((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
+            GC.KeepAlive(this);
+        }
+    }
+}
+public class CImageLoadOptionsPdf : CImageLoadOptions
+{
+    public unsafe uint PageIndex
+    {
+        get
+        {
+            uint pageIndex;
+            try
+            {
+                pageIndex = Module1.fgt((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return pageIndex;
+        }
+        set
+        {
+            Module1.fgu((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
+            GC.KeepAlive(this);
+        }
+    }
+    public unsafe bool KeepAnnotations
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            bool result;
+            try
+            {
+                result = Module1.fge((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return result;
+        }
+        [param: MarshalAs(UnmanagedType.U1)]
+        set
+        {
+            bool trueValue = true;
+            Module1.fgf((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            GC.KeepAlive(this);
+        }
+    }
+    public unsafe bool AllowIncompleteRendering
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            bool result;
+            try
+            {
+                result = Module1.fgl((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return result;
+        }
+        [param: MarshalAs(UnmanagedType.U1)]
+        set
+        {
+            bool trueValue = true;
+            Module1.fgk((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            GC.KeepAlive(this);
+        }
+    }
+    public unsafe bool LoadTextContent
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            bool result;
+            try
+            {
+                result = Module1.fgo((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return result;
+        }
+        [param: MarshalAs(UnmanagedType.U1)]
+        set
+        {
+            bool trueValue = true;
+            Module1.fgn((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            GC.KeepAlive(this);
+        }
+    }
+    public unsafe bool AllowIncompleteTextLoading
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            bool result;
+            try
+            {
+                result = Module1.fgq((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return result;
+        }
+        [param: MarshalAs(UnmanagedType.U1)]
+        set
+        {
+            bool trueValue = true;
+            Module1.fgp((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            GC.KeepAlive(this);
+        }
+    }
+}
+}

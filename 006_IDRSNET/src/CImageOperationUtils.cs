@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+using System.Runtime.ExceptionServices;
+
+namespace IDRSNET {
+    public partial class CImageOperationUtils : IDisposable {
+
+
+        internal unsafe IDRS.CImageOperationUtils* m_pUnmanagedObject;
+
+        private void Destroy() {
+            hvm();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            hvm();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+} // namespace IDRSNET

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+using System.Runtime.ExceptionServices;
+
+namespace IDRSNET {
+    public partial class CInterpolation : IDisposable {
+
+
+        internal unsafe IDRS.CInterpolation* m_pUnmanagedObject;
+
+        private void Destroy() {
+            hxf();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            hxf();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+
+} // namespace IDRSNET

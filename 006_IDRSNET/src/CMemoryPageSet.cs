@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+using System.Runtime.ExceptionServices;
+
+namespace IDRSNET {
+    public partial class CMemoryPageSet : IPageSet, IDisposable {
+
+
+        internal unsafe IDRS.CMemoryPageSet* m_pMemoryPageSet;
+
+        private void Destroy() {
+            hyu();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            hyu();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+} // namespace IDRSNET

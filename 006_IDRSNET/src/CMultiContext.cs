@@ -1,0 +1,12 @@
+using IDRS;
+
+namespace IDRSNET {
+        public class CMultiContext : CBaseContext {
+
+            public unsafe uint Count {
+            get {
+                 return Module1.ffu((IDRS.CMultiContext*) m_pUnmanagedObject); 
+            }
+        }
+    }
+} // namespace IDRSNET

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using IDRS;
+using System.Runtime.ExceptionServices;
+
+namespace IDRSNET {
+    public partial class CNegative : IDisposable {
+
+
+        internal unsafe IDRS.CNegative* m_pUnmanagedObject;
+
+        private void Destroy() {
+            hzl();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            hzl();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+
+} // namespace IDRSNET

@@ -1,0 +1,9 @@
+namespace IDRSNET
+{
+	public class COcrContextHelper
+	{
+		public COcrContextHelper()
+		{
+		}
+	}
+}

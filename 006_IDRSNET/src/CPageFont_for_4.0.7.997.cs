@@ -1,0 +1,172 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+namespace IDRSNET
+{
+	public partial class CPageFont : IDisposable
+	{
+		internal unsafe IDRS.CPageFont* m_pPageFont;
+		private void DisposeManaged()
+		{
+			this.DisposeNative();
+		}
+		public unsafe string FontFamilyName
+		{
+			get
+			{
+				string name;
+				try
+				{
+					name = ConversionUtils.ConvertIdrsCstrToString(Module1.fjv(this.m_pPageFont));
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return name;
+			}
+		}
+		public unsafe string FontPostcriptName
+		{
+			get
+			{
+				string name;
+				try
+				{
+					name = ConversionUtils.ConvertIdrsCstrToString(Module1.fjw(this.m_pPageFont));
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return name;
+			}
+		}
+		public unsafe bool IsBold
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool result;
+				try
+				{
+					result = (Module1.fjx(this.m_pPageFont) == 1);
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				int nativeValue;
+				if (!value)
+				{
+					nativeValue = 0;
+				}
+				else
+				{
+					nativeValue = 1;
+				}
+				Module1.fkd(this.m_pPageFont, nativeValue);
+			}
+		}
+		public unsafe bool IsItalic
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool result;
+				try
+				{
+					result = (Module1.fjy(this.m_pPageFont) == 1);
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				int nativeValue;
+				if (!value)
+				{
+					nativeValue = 0;
+				}
+				else
+				{
+					nativeValue = 1;
+				}
+				Module1.fke(this.m_pPageFont, nativeValue);
+			}
+		}
+		public unsafe bool IsAsian
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool result;
+				try
+				{
+					result = (Module1.fjz(this.m_pPageFont) == 1);
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return result;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				int nativeValue;
+				if (!value)
+				{
+					nativeValue = 0;
+				}
+				else
+				{
+					nativeValue = 1;
+				}
+				Module1.fkf(this.m_pPageFont, nativeValue);
+			}
+		}
+		public unsafe eFontFamilyType FamilyType
+		{
+			get
+			{
+				eFontFamilyType result;
+				try
+				{
+					result = (eFontFamilyType)Module1.fka(this.m_pPageFont);
+				}
+				finally
+				{
+					GC.KeepAlive(this);
+				}
+				return result;
+			}
+		}
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.DisposeManaged();
+			}
+			else
+			{
+				this.DisposeNative();
+			}
+		}
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

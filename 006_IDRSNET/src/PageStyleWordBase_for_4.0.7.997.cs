@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+namespace IDRSNET
+{
+	public partial class PageStyleWordBase : IDisposable
+	{
+		internal unsafe IDRS.CPageStyleWord* m_pUnmanagedObject;
+		private void DisposeManaged()
+		{
+			this.DisposeNative();
+		}
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.DisposeManaged();
+			}
+			else
+			{
+				this.DisposeNative();
+			}
+		}
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		internal unsafe IDRS.CPageStyleWord* GetUnmanagedObject()
+		{
+			return this.m_pUnmanagedObject;
+		}
+	}
+}

@@ -103,7 +103,7 @@ namespace Welsavex.Searchlight.DatabaseCleanup
         return false;
       }
 
-      databasePath = Path.Combine(path, @"data\Searchlight.db");
+      databasePath = Path.Combine(path, "data", "Searchlight.db");
       if (!File.Exists(databasePath))
       {
         ConsoleHelper.WriteError("Could not find the Searchlight database: " + databasePath);
@@ -125,13 +125,17 @@ namespace Welsavex.Searchlight.DatabaseCleanup
       var processList = Process.GetProcesses();
       foreach (var process in processList)
       {
-        if (!uiIsRunning && process.ProcessName.Equals("Welsavex Searchlight", StringComparison.OrdinalIgnoreCase))
+        string processName;
+        try { processName = process.ProcessName; }
+        catch (InvalidOperationException) { continue; } // the process has ended since the list was taken
+
+        if (!uiIsRunning && processName.Equals("Welsavex Searchlight", StringComparison.OrdinalIgnoreCase))
         {
           uiIsRunning = true;
           ConsoleHelper.WriteError($"The Searchlight UI (PID: {process.Id}) must to be closed.");
         }
 
-        if (!serviceIsRunning && process.ProcessName.Equals("Welsavex.Searchlight.Service", StringComparison.OrdinalIgnoreCase))
+        if (!serviceIsRunning && processName.Equals("Welsavex.Searchlight.Service", StringComparison.OrdinalIgnoreCase))
         {
           serviceIsRunning = true;
           ConsoleHelper.WriteError($"The Searchlight service (PID: {process.Id}) must be stopped. Stop any currently running jobs and stop the Searchlight service.");

@@ -22,7 +22,7 @@ namespace Welsavex.Searchlight.DatabaseManager
             string currParam = null;
             foreach (string arg in args)
             {
-                string[] splitParm = orSplitter.Split(arg, 3);
+                string[] splitParm = orSplitter.Match(arg) is { Success: true } m ? (m.Groups[4].Length > 0 ? ["", m.Groups[2].Value, m.Groups[4].Value] : ["", m.Groups[2].Value]) : [arg];
 
                 switch (splitParm.Length)
                 {

@@ -203,7 +203,7 @@ namespace Welsavex.Searchlight.DatabaseManager
                 settings.Logger.LogError(
                     Constants.ERROR_WHILE + " " + System.Environment.NewLine +
                     Constants.SPACE_SPACE_SPACE_SPACE + Constants.RETRIEVING_PARAMETER_VALUE + " " + parameterName + System.Environment.NewLine +
-                    Constants.SPACE_SPACE_SPACE_SPACE + Constants.FOR_TEXT + " " + settings.SelectedDriveCode + System.Environment.NewLine +
+                    Constants.SPACE_SPACE_SPACE_SPACE + Constants.FOR_TEXT + " " + settings.Operation + System.Environment.NewLine +
                     Constants.SPACE_SPACE_SPACE_SPACE + Constants.ERROR_MESSAGE_IS + System.Environment.NewLine +
                     Constants.SPACE_SPACE_SPACE_SPACE + ex.Message
                 );

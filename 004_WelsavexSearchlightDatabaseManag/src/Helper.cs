@@ -69,7 +69,7 @@ namespace Welsavex.Searchlight.DatabaseManager
         {
             using (var readFile = new System.IO.StreamReader(filePath))
             {
-                return readFile.ReadLine();
+                return readFile.ReadToEnd();
                 
             }
 

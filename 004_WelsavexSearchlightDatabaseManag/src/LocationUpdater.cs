@@ -1,3 +1,4 @@
+using Microsoft.SharePoint.Client;
 using Welsavex.Logging.Abstractions;
 using Welsavex.Searchlight.Common;
 using Welsavex.Searchlight.DTO;
@@ -10,10 +11,13 @@ using System.Threading.Tasks;
 
 namespace Welsavex.Searchlight.DatabaseManager
 {
-    internal sealed class LocationUpdater(Parameters parameters, DocumentLibraryModel documentLibrary) : Base
+    internal sealed class LocationUpdater(Parameters parameters, DocumentLibraryModel documentLibrary) : Base(parameters.Logger)
     {
         private readonly Parameters parameters = parameters;
         private readonly DocumentLibraryModel documentLibrary = documentLibrary;
+        private readonly SearchlightDatabase db = new();
+
+        internal LocationUpdater(Parameters parameters) : this(parameters, null) => documentLibrary = GetDocumentLibrary();
         private const string LIBRARY_SETTINGS = "Library Settings";
 
         internal void UpdateLocations()
@@ -436,6 +440,8 @@ namespace Welsavex.Searchlight.DatabaseManager
 
         internal void DeleteLocations()
         {
+            ValidateDeleteLocationsParameters();
+
             if (parameters.DeleteAll)
             {
                 logger.LogDebug($"Deleting all locations for document library {documentLibrary.DocumentLibraryName} (ID: {documentLibrary.DocumentLibraryID}) ...");
@@ -493,6 +499,15 @@ namespace Welsavex.Searchlight.DatabaseManager
             {
                 WriteErrorAndExit("Can't use dryrun and delete all parameters at the same time");
             }
+        }
+
+        /// <summary>
+        /// A file-system location on a local drive (not a network share) is accessed locally.
+        /// </summary>
+        private void SetAccessLocationsLocalFlag(LocationModel locationModel)
+        {
+            locationModel.AccessLocationsLocal = documentLibrary.DocumentLibraryTypeAsEnum == LocationType.FileSystem
+                && !locationModel.LocationPath.StartsWith(@"\\") && !locationModel.LocationPath.StartsWith("//");
         }
 
 
@@ -586,7 +601,7 @@ namespace Welsavex.Searchlight.DatabaseManager
                 }
             }
 
-            if (regexes == null || regexes.Length == 0)
+            if (regexColl.Count == 0)
             {
                 WriteErrorAndExit("No regular expressions found in text file.");
             }

@@ -3,7 +3,7 @@ using System.Security.Permissions;
 using IDRS;
 
 namespace IDRSNET {
-    public class CIhqcEnabledOutputParameters : CDocumentOutputParameters {
+    public partial class CIhqcEnabledOutputParameters : CDocumentOutputParameters {
 
         protected CIhqcEnabledOutputParameters() {
         }

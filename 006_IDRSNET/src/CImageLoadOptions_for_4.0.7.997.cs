@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 namespace IDRSNET {
-public class CImageLoadOptionsTiff : CImageLoadOptions
+public partial class CImageLoadOptionsTiff : CImageLoadOptions
 {
     public unsafe uint PageIndex
     {
@@ -25,7 +25,7 @@ public class CImageLoadOptionsTiff : CImageLoadOptions
         }
     }
 }
-public class CImageLoadOptionsPdf : CImageLoadOptions
+public partial class CImageLoadOptionsPdf : CImageLoadOptions
 {
     public unsafe uint PageIndex
     {
@@ -34,7 +34,7 @@ public class CImageLoadOptionsPdf : CImageLoadOptions
             uint pageIndex;
             try
             {
-                pageIndex = Module1.fgt((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
+                pageIndex = Module1.GetPdfLoadPageIndex((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions);
             }
             finally
             {
@@ -44,7 +44,7 @@ public class CImageLoadOptionsPdf : CImageLoadOptions
         }
         set
         {
-            Module1.fgu((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
+            Module1.SetPdfLoadPageIndex((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, value);
             GC.KeepAlive(this);
         }
     }

@@ -7,7 +7,7 @@ namespace IDRSNET
 	///BMP image options, for use with
 	/// <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>.
 	/// </summary>
-	public class CImageOptionsBmp : CImageOptions
+	public partial class CImageOptionsBmp : CImageOptions
 	{
 		/// <summary>
 		/// The BMP compression types.
@@ -49,7 +49,7 @@ namespace IDRSNET
 	/// Jpeg image options, for use with
 	/// <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>.
 	/// </summary>
-	public class CImageOptionsJpeg : CImageOptions
+	public partial class CImageOptionsJpeg : CImageOptions
 	{
 		/// <summary>
 		/// The image quality factor.
@@ -80,7 +80,7 @@ namespace IDRSNET
 	/// Jpeg2000 image options, for use
 	/// with <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>
 	/// </summary>
-	public class CImageOptionsJpeg2000 : CImageOptions
+	public partial class CImageOptionsJpeg2000 : CImageOptions
 	{
 		/// <summary>
 		/// Target size of the image.
@@ -113,7 +113,7 @@ namespace IDRSNET
 	/// PNG image options, for use with
 	/// <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>.
 	/// </summary>
-	public class CImageOptionsPng : CImageOptions
+	public partial class CImageOptionsPng : CImageOptions
 	{
 		/// <summary>
 		/// The PNG options mode.
@@ -156,7 +156,7 @@ namespace IDRSNET
 	/// TIFF image options, for use with
 	/// <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>.
 	/// </summary>
-	public class CImageOptionsTiff : CImageOptions
+	public partial class CImageOptionsTiff : CImageOptions
 	{
 		/// <summary>
 		/// The TIFF compression types.
@@ -251,7 +251,7 @@ namespace IDRSNET
 	/// PDF options, for use with
 	/// <see cref="IDRSNET.CPageImage.WriteToFile(string,CImageOptions)"/>.
 	/// </summary>
-	public class CImageOptionsPdf : CImageOptions
+	public partial class CImageOptionsPdf : CImageOptions
 	{
 		/// <summary>
 		/// Appends the PDF to an existing file if it exists.
@@ -311,7 +311,7 @@ namespace IDRSNET
 	/// Custom image options.
 	/// </summary>
 
-	public class CImageOptionsCustom : CImageOptions
+	public partial class CImageOptionsCustom : CImageOptions
 	{
 		/// <summary>
 		/// Custom data value.

@@ -1,7 +1,7 @@
 using IDRS;
 
 namespace IDRSNET {
-        public class CMultiContext : CBaseContext {
+        public partial class CMultiContext : CBaseContext {
 
             public unsafe uint Count {
             get {

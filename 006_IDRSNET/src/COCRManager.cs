@@ -220,7 +220,7 @@ namespace IDRSNET
 			GC.SuppressFinalize(this);
 		}
 	}
-	public class COcrContext : CBaseContext
+	public partial class COcrContext : CBaseContext
 	{
 		private void Destroy()
 		{

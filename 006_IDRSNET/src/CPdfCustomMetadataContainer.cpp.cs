@@ -18,7 +18,7 @@ namespace IDRSNET
         *
         *@see CPdfCustomMetadataPropertyList
         */
-    public class CPdfCustomMetadataContainer : CPdfCustomMetadataResource
+    public partial class CPdfCustomMetadataContainer : CPdfCustomMetadataResource
     {
         /**
         * Gets the name of the Container.

@@ -16,7 +16,7 @@ namespace IDRSNET
     *Source: "CPdfCustomMetadataPropertyList.cpp"<br>
     *Path: "CPdfCustomMetadataPropertyList.h"<br>
     */
-    public class CPdfCustomMetadataPropertyList : CPdfCustomMetadataResource
+    public partial class CPdfCustomMetadataPropertyList : CPdfCustomMetadataResource
     {
         /**
         * Gets the number of properties to create

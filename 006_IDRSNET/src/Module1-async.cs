@@ -9,14 +9,11 @@ using IDRSNET;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0, ulong p1);
+    internal static unsafe partial void delete(void* p0, ulong p1);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void ProcessMemoryStream(CMemoryStream* p0);
+    internal static unsafe partial void ProcessMemoryStream(CMemoryStream* p0);
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
@@ -109,11 +106,11 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CBaseImagePlugin GetImagePlugin(ImagePluginHandle* handle)
+    internal static unsafe IDRSNET.CBaseImagePlugin GetImagePlugin(ImagePluginHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
-        return (CBaseImagePlugin)gcHandle.Target;
+        return (IDRSNET.CBaseImagePlugin)gcHandle.Target;
     }
 
     [SecurityCritical]

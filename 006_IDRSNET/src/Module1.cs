@@ -10,19 +10,11 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern void __ExceptionPtrDestroy(void* p0);
+    internal static partial void __ExceptionPtrDestroy(void* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    internal static extern void delete(void* p0, ulong p1);
-
-    [DllImport("", EntryPoint="", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern void __ExceptionPtrCopy(void* p0, void* p1);
+    internal static partial void __ExceptionPtrCopy(void* p0, void* p1);
 
     internal static void DestroyExceptionPtr(std.exception_ptr* pointer)
     {

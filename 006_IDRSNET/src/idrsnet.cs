@@ -135,7 +135,7 @@ namespace IDRSNET {
             }
         }
     }
-    public class CIDRSRect {
+    public partial class CIDRSRect {
         private int m_iTop;
         private int m_iLeft;
         private int m_iBottom;
@@ -227,7 +227,7 @@ namespace IDRSNET {
             return m_pUnmanagedObject;
         }
     }
-    public class CBarcodeResult : NativeObjectBase {
+    public partial class CBarcodeResult : NativeObjectBase {
         public unsafe byte ConfidenceLevel {
             get {
                 return Module1.ena(m_pUnmanagedObject);
@@ -257,7 +257,7 @@ namespace IDRSNET {
                 return ConversionUtils.ConvertIdrsOrientation(Module1.eng(m_pUnmanagedObject));
             }
             set {
-                ConversionUtils.ConvertToIdrsOrientation(value);
+                Module1.enh(m_pUnmanagedObject, ConversionUtils.ConvertToIdrsOrientation(value));
             }
         }
         public unsafe uint BarcodeEngineUniqueIdentifier {
@@ -331,7 +331,7 @@ namespace IDRSNET {
             }
         }
     }
-    public class CIDRSLanguageCandidate {
+    public partial class CIDRSLanguageCandidate {
         private Language m_LanguageId;
         private byte m_ucConfidenceLevel;
         public CIDRSLanguageCandidate() {

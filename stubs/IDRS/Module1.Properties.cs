@@ -89,10 +89,10 @@ internal unsafe partial class Module1
     internal static void fgn(CImageLoadOptionsPdf* p, int value) => NativeStore.SetBool(p, "LoadTextContent", value);
     internal static int fgq(CImageLoadOptionsPdf* p) => NativeStore.GetBool(p, "AllowIncompleteTextLoading");
     internal static void fgp(CImageLoadOptionsPdf* p, int value) => NativeStore.SetBool(p, "AllowIncompleteTextLoading", value);
-    internal static uint GetPdfLoadPageIndex(CImageLoadOptionsPdf* p) => NativeStore.Get(p, "PageIndex", default(uint));
-    internal static void SetPdfLoadPageIndex(CImageLoadOptionsPdf* p, uint value) => NativeStore.Set(p, "PageIndex", value);
-    internal static uint fgt(CImageLoadOptionsTiff* p) => NativeStore.Get(p, "PageIndex", default(uint));
-    internal static void fgu(CImageLoadOptionsTiff* p, uint value) => NativeStore.Set(p, "PageIndex", value);
+    internal static uint GetPdfLoadPageIndex(CImageLoadOptionsPdf* p) => NativeStore.Get(NativeStore.Expect(p), "PageIndex", default(uint));
+    internal static void SetPdfLoadPageIndex(CImageLoadOptionsPdf* p, uint value) => NativeStore.Set(NativeStore.Expect(p), "PageIndex", value);
+    internal static uint fgt(CImageLoadOptionsTiff* p) => NativeStore.Get(NativeStore.Expect(p), "PageIndex", default(uint));
+    internal static void fgu(CImageLoadOptionsTiff* p, uint value) => NativeStore.Set(NativeStore.Expect(p), "PageIndex", value);
     internal static sbyte* fjv(CPageFont* p) => NativeStore.GetAnsi(p, "FontFamilyName");
     internal static sbyte* fjw(CPageFont* p) => NativeStore.GetAnsi(p, "FontPostcriptName");
     internal static int fjx(CPageFont* p) => NativeStore.GetBool(p, "IsBold");

@@ -1,6 +1,7 @@
 // Stand-in for the native document-recognition engine (IDRS): the memory of its objects.
 // A native object is a small unmanaged block; the values set on it are kept here under the block's address
-// and given back as they were set. A call on a null (or freed) object throws CIDRSException(InvalidCall).
+// and given back as they were set. A call on a null (or freed) object, or one made for another native class,
+// throws CIDRSException(InvalidCall).
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -17,7 +18,7 @@ internal static unsafe class NativeStore
         IntPtr block = Marshal.AllocHGlobal(16);
         lock (s_objects)
         {
-            s_objects[block] = new Dictionary<string, object>();
+            s_objects[block] = new Dictionary<string, object> { { "$type", typeof(T) } };
             s_texts[block] = new List<IntPtr>();
         }
         return (T*)block;
@@ -58,6 +59,16 @@ internal static unsafe class NativeStore
     {
         object value;
         return Values(p, strCall).TryGetValue(strKey, out value) ? (T)value : defaultValue;
+    }
+
+    // A call made for one native class on an object of another is an invalid call.
+    internal static T* Expect<T>(T* p, [CallerMemberName] string strCall = "") where T : unmanaged
+    {
+        if (Get<Type>(p, "$type", null, strCall) != typeof(T))
+        {
+            Fail(ErrorCode.InvalidCall, strCall);
+        }
+        return p;
     }
 
     internal static void Set(void* p, string strKey, object value, [CallerMemberName] string strCall = "")

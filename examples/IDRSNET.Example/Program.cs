@@ -92,6 +92,9 @@ namespace IDRSNET.Example
             Console.WriteLine("    barcode: " + barcode.BarcodeType + " " + barcode.ConfidenceLevel + " " + barcode.Orientation);
             barcode.Dispose();
             Report("    barcode after Dispose", () => barcode.ConfidenceLevel);
+            CPageFont font = new CPageFont { IsBold = true };
+            CPageStyleTextElement style = new CPageStyleTextElement { IsUnderlined = true, Baseline = 40, PageStyleFont = new CPageStyleFont { PageFont = font } };
+            Console.WriteLine("    text style: underlined " + style.IsUnderlined + " bold " + style.IsBold + " baseline " + style.Baseline + "; page font bold " + font.IsBold);
 
             Console.WriteLine("8. Load a source image: " + image);
             CPage sourcePage = new CPage();

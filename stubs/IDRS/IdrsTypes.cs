@@ -112,5 +112,6 @@ namespace IDRS.DOCUMENT_OUTPUT
     public struct CImageCompressionParameters { }
     public struct CPdfAttachment { }
     public struct CPdfAttachmentsList { }
+    public struct CXpsOutputParameters { }
     public struct CPdfCustomMetadataProperty { }
 }

@@ -160,6 +160,20 @@ namespace IDRSNET.Tests
         }
 
         [Fact]
+        public void PageFontAndTextStyleKeepWhatIsSetOnThem()
+        {
+            CPageFont font = new CPageFont { IsBold = true, IsAsian = true };
+            Assert.True(font.IsBold && !font.IsItalic && font.IsAsian);
+            Assert.Equal("", font.FontFamilyName);
+            CPageStyleFont styleFont = new CPageStyleFont { PageFont = font, FontSize = 12 };
+            CPageStyleTextElement style = new CPageStyleTextElement { IsUnderlined = true, IsSuperscript = true, Baseline = 40,
+                TextDirection = eTextDirection.RightToLeft, PageStyleFont = styleFont };
+            Assert.True(style.IsUnderlined && style.IsSuperscript && !style.IsBold && !style.IsSubscript);
+            Assert.Equal(40, style.Baseline);
+            Assert.Equal(eTextDirection.RightToLeft, style.TextDirection);
+        }
+
+        [Fact]
         public void CallOnAReleasedNativeObjectThrows()
         {
             CBarcodeResult barcode = new CBarcodeResult();

@@ -222,7 +222,7 @@ internal abstract class OrderedDithering
 				if (whole < current)
 				{
 					byte value = pNarrowRow[x];
-					pNarrowRow[x] = value <= ThresholdMatrix[x & 15, y & 15] ? (byte)0 : (byte)255;
+					pNarrowRow[x] = value < 255 && value <= ThresholdMatrix[x & 15, y & 15] ? (byte)0 : (byte)255;
 				}
 
 				leftover -= current;
@@ -258,9 +258,9 @@ internal abstract class OrderedDithering
 				{
 					byte limit = ThresholdMatrix[x & 15, y & 15];
 
-					*(pNarrow - 2) = *(pNarrow - 2) <= limit ? (byte)0 : (byte)255;
-					*(pNarrow - 1) = *(pNarrow - 1) <= limit ? (byte)0 : (byte)255;
-					*pNarrow = *pNarrow <= limit ? (byte)0 : (byte)255;
+					*(pNarrow - 2) = *(pNarrow - 2) < 255 && *(pNarrow - 2) <= limit ? (byte)0 : (byte)255;
+					*(pNarrow - 1) = *(pNarrow - 1) < 255 && *(pNarrow - 1) <= limit ? (byte)0 : (byte)255;
+					*pNarrow = *pNarrow < 255 && *pNarrow <= limit ? (byte)0 : (byte)255;
 				}
 
 				leftover -= current;

@@ -155,6 +155,33 @@ internal partial class MedianCutQuantizer
 		return BuildPalette(histogram, boxCount, boxes);
 	}
 
+	// One palette entry per box: the average of the box's colors, weighted by their pixel counts
+	private RgbColor[] BuildPalette(int[] counts, int boxCount, ColorBox[] boxes)
+	{
+		RgbColor[] palette = new RgbColor[boxCount];
+		for (int index = 0; index < boxCount; ++index)
+		{
+			long red = 0;
+			long green = 0;
+			long blue = 0;
+			long total = 0;
+			for (int entry = boxes[index].Start; entry <= boxes[index].End; ++entry)
+			{
+				int color = colors[entry];
+				int count = counts[color];
+				red += (long)GetRed(color) * count;
+				green += (long)GetGreen(color) * count;
+				blue += (long)GetBlue(color) * count;
+				total += count;
+			}
+			if (total > 0)
+			{
+				palette[index] = new RgbColor((byte)(red / total), (byte)(green / total), (byte)(blue / total));
+			}
+		}
+		return palette;
+	}
+
 	private int GetRed(int color)
 	{
 		return color & 255;

@@ -10,6 +10,58 @@ internal class ColorCacheBase : ColorMapper
 	private uint lastColor;
 	private int lastIndex;
 
+	/// <summary>
+	/// Packs the palette colors as 0xRRGGBB for the nearest-color search.
+	/// </summary>
+	internal override void Initialize()
+	{
+		this.paletteEntries = new uint[this.Colors.Length];
+		for (int index = 0; index < this.Colors.Length; index++)
+		{
+			RgbColor color = this.Colors[index];
+			this.paletteEntries[index] = (uint)(color.Red << 16 | color.Green << 8 | color.Blue);
+		}
+		this.lastColor = uint.MaxValue;
+	}
+
+	internal override int Map(byte red, byte green, byte blue)
+	{
+		return this.FindNearestIndex(red, green, blue);
+	}
+
+	/// <summary>
+	/// Returns the index of the palette entry with the smallest squared RGB distance; the first
+	/// entry wins a tie. The last answer is kept, so runs of one color are searched once.
+	/// </summary>
+	internal int FindNearestIndex(byte red, byte green, byte blue)
+	{
+		uint color = (uint)(red << 16 | green << 8 | blue);
+		if (color == this.lastColor)
+		{
+			return this.lastIndex;
+		}
+
+		int best = 0;
+		int bestDistance = int.MaxValue;
+		for (int index = 0; index < this.paletteEntries.Length && bestDistance != 0; index++)
+		{
+			uint entry = this.paletteEntries[index];
+			int redDifference = (int)(entry >> 16) - red;
+			int greenDifference = (int)(entry >> 8 & 255) - green;
+			int blueDifference = (int)(entry & 255) - blue;
+			int distance = redDifference * redDifference + greenDifference * greenDifference + blueDifference * blueDifference;
+			if (distance < bestDistance)
+			{
+				bestDistance = distance;
+				best = index;
+			}
+		}
+
+		this.lastColor = color;
+		this.lastIndex = best;
+		return best;
+	}
+
 	internal override void Release()
 	{
 		this.paletteEntries = null;

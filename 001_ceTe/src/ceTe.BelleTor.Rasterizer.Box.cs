@@ -27,6 +27,51 @@ internal class OctreeNode
 	// for this node
 	internal int paletteIndex;
 	
+	/// <summary>
+	/// A node at the deepest level is a leaf and counts as one more leaf of the quantizer; other
+	/// nodes get room for eight children.
+	/// </summary>
+	internal OctreeNode(int level, int colorBits, OctreeQuantizer quantizer)
+	{
+		isLeaf = level == colorBits;
+		if (isLeaf)
+		{
+			quantizer.NumEntries = quantizer.NumEntries + 1;
+		}
+		else
+		{
+			children = new OctreeNode[8];
+			quantizer.Boxes[level] = this;
+		}
+	}
+
+	/// <summary>
+	/// Descends by the color's bits, creating the nodes on the way, and adds the pixel to the leaf,
+	/// which the quantizer then caches.
+	/// </summary>
+	internal unsafe void AddColor(byte* p, int colorBits, int level, OctreeQuantizer quantizer)
+	{
+		if (isLeaf)
+		{
+			AddPixel(p);
+			quantizer.SetCachedNode(this);
+			return;
+		}
+
+		int shiftRight = 7 - level;
+		int index = ((OctreeQuantizer.BitMasks[level] & (*(p + 2))) >> (shiftRight - 2)) |
+			((OctreeQuantizer.BitMasks[level] & (*(p + 1))) >> (shiftRight - 1)) |
+			((OctreeQuantizer.BitMasks[level] & (*p)) >> (shiftRight));
+		OctreeNode child = children[index];
+		if (null == child)
+		{
+			child = new OctreeNode(level + 1, colorBits, quantizer);
+			child.Parent = this;
+			children[index] = child;
+		}
+		child.AddColor(p, colorBits, level + 1, quantizer);
+	}
+
 	internal OctreeNode Parent
 	{
 		get

@@ -54,7 +54,7 @@ public class BmpImageFormat :ImageFormat
 
 		internal override int BytesPerPixel { get { return this.format.Kind == BmpColorKind.Monochrome ? 1 : 3; } }
 
-		internal override PixelFormat OutputPixelFormat { get { return this.format.Kind == BmpColorKind.Monochrome ? PixelFormat.Format1bppIndexed : PixelFormat.Format24bppRgb; } }
+		internal override PixelFormat OutputPixelFormat { get { return this.format.Kind == BmpColorKind.Monochrome ? PixelFormat.Format8bppIndexed : PixelFormat.Format24bppRgb; } }
 
 		internal override int ColorMode { get { return this.format.Kind == BmpColorKind.Monochrome ? 1 : 2; } }
 

@@ -1,11 +1,11 @@
 using System.Drawing.Imaging;
 internal class ColorWeightCalculator : ColorMapper
 {
-    internal override void DeserializeObject()
+    internal override void Initialize()
     {
     }
 
-    internal override int FindErrorSuceptibilityByParam(byte redComponent, byte greenComponent, byte blueComponent)
+    internal override int Map(byte redComponent, byte greenComponent, byte blueComponent)
     {
         return GetComponentLevel(redComponent) * 36 + GetComponentLevel(greenComponent) * 6 + GetComponentLevel(blueComponent);
     }
@@ -35,7 +35,7 @@ internal class ColorWeightCalculator : ColorMapper
         return 0;
     }
 
-    internal override void SerializeObject()
+    internal override void Release()
     {
     }
 }

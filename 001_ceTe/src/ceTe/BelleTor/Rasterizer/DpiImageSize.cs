@@ -7,6 +7,16 @@ namespace ceTe.BelleTor.Rasterizer {
 		private float horizontalDpi;
 		private float verticalDpi;
 
+		/// <summary>
+		/// Initializes a new instance of the DpiImageSize class with the given resolution.
+		/// </summary>
+		/// <param name="horizontalDpi">The horizontal resolution in dots per inch.</param>
+		/// <param name="verticalDpi">The vertical resolution in dots per inch.</param>
+		public DpiImageSize(float horizontalDpi, float verticalDpi) {
+			HorizontalDpi = horizontalDpi;
+			VerticalDpi = verticalDpi;
+		}
+
 		/// <inheritdoc/>
 		public override float HorizontalDpi {
 			get {

@@ -115,20 +115,20 @@ namespace ceTe.BelleTor.Rasterizer {
 			}
 		}
 
-		internal override int SupportsImageComments {
+		internal override int BytesPerPixel {
 			get {
 				return 3;
 			}
 		}
 
-		internal override PixelFormat PixelFormat {
+		internal override PixelFormat OutputPixelFormat {
 			get {
 				return PixelFormat.Format24bppRgb;
 			}
 		}
 
 		/// <inheritdoc/>
-		internal override int DefaultBitsPerPixel {
+		internal override int ColorMode {
 			get {
 				return 2;
 			}
@@ -144,9 +144,9 @@ namespace ceTe.BelleTor.Rasterizer {
 			}
 		}
 
-		internal override ImageKind DefaultMultipageSaveOption {
+		internal override ImageKind Kind {
 			get {
-				return ImageKind.ConstrainedMultipageWithPageCount;
+				return ImageKind.Gif;
 			}
 		}
 	} // GifImageFormat

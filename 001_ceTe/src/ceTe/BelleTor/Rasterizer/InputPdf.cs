@@ -28,6 +28,47 @@ namespace ceTe.BelleTor.Rasterizer
 		private string title;
 
 		///<summary>
+		///	Opens the PDF document at the given path.
+		///</summary>
+		///<param name="filePath">The path of the PDF file.</param>
+		///<exception cref="DocumentLoadException">The file is missing, unreadable or not a PDF.</exception>
+		///<exception cref="InvalidPasswordException">The document needs a password to open.</exception>
+		public InputPdf(string filePath) : this(filePath, null)
+		{
+		}
+
+		///<summary>
+		///	Opens the PDF document at the given path with the password that protects it.
+		///</summary>
+		///<param name="filePath">The path of the PDF file.</param>
+		///<param name="password">The document's open (user) or owner password.</param>
+		///<exception cref="DocumentLoadException">The file is missing, unreadable or not a PDF.</exception>
+		///<exception cref="InvalidPasswordException">The password is missing or wrong.</exception>
+		public unsafe InputPdf(string filePath, string password)
+		{
+			if (!IsInitialized)
+			{
+				Module1.InitLibrary();
+				IsInitialized = true;
+			}
+			_unsafeFilePath = Module1.AllocString(filePath);
+			if (password != null)
+			{
+				_password = Module1.AllocString(password);
+			}
+			handle = Module1.DFPAGE_MININFO_open(_unsafeFilePath, _password);
+			if (handle == null)
+			{
+				int retVal = Module1.DFPAGE_MININFO_lastError();
+				Module1.DFPAGE_MININFO_page_relref(_password);
+				_password = null;
+				ReleaseResources();
+				throw MapRetValToException(retVal);
+			}
+			pages = new InputPdfPageList(this);
+		}
+
+		///<summary>
 		///	Gets an InputPdfPageList object that represents the collection of pages in a PDF document.
 		///</summary>
 		/// <seealso cref="InputPdfPageList">InputPdfPageList</seealso>

@@ -45,7 +45,7 @@ namespace ceTe.BelleTor.Rasterizer
                     {
                         // Pages are created on first access and cached, so repeated indexing
                         // returns the same object until ClearPage drops it.
-                        pageList[index] = new InputPdfPage(pdfFile.Handle, index);
+                        pageList[index] = new InputPdfPage(new IntPtr(pdfFile.Handle), index);
                     }
                     return pageList[index];
                 }

@@ -48,7 +48,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int NumBits
+		internal override int BytesPerPixel
 		{
 			get
             {
@@ -56,7 +56,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override PixelFormat PixelFormat
+		internal override PixelFormat OutputPixelFormat
 		{
 			get
             {
@@ -64,7 +64,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int NumChannels
+		internal override int ColorMode
 		{
 			get
             {
@@ -92,7 +92,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
 		}
 
-		internal override ImageKind InternalImageFormatType
+		internal override ImageKind Kind
 		{
 			get
             {

@@ -82,6 +82,21 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
+        /// <summary>
+        /// The unit of MaxWidth and MaxHeight.
+        /// </summary>
+        public UnitType UnitType
+        {
+            get
+            {
+                return this.unitTypeValue;
+            }
+            set
+            {
+                this.unitTypeValue = value;
+            }
+        }
+
 		///<summary>
 		///	The horizontal resolution of the resulting image, in units of pixels per inch.
 		///</summary>

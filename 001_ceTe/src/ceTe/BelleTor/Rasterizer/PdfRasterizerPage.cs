@@ -79,7 +79,7 @@ namespace ceTe.BelleTor.Rasterizer
             PdfRasterizerPage.CreateMonochromeColorPalette(sourceBitmap);
             bitmapData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
             bitmapData2 = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
-            if (ditheringAlgorithm == DitheringAlgorithm.Stucki)
+            if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
             {
                 ErrorDiffusion.DitherSerpentine(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
             }

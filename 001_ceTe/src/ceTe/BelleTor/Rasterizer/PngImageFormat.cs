@@ -20,8 +20,8 @@ namespace ceTe.BelleTor.Rasterizer
 		/// </param>
 		public PngImageFormat(PngColorFormat pngColorFormat)
 		{
-			// The color format is kept as given and read on every NumBits, PixelFormat and
-			// NumChannels call, so changing it later changes all three.
+			// The color format is kept as given and read on every BytesPerPixel, OutputPixelFormat and
+			// ColorMode call, so changing it later changes all three.
 			this.colorFormat = pngColorFormat;
 			AntiAliasing = true;
 		}
@@ -44,23 +44,23 @@ namespace ceTe.BelleTor.Rasterizer
 
 		/// <summary>
 		/// Bytes per pixel of the chosen layout: 3 for 24bpp, 4 for 32bpp ARGB, 1 for the 8bpp
-		/// indexed kinds. Keep in step with PixelFormat below.
+		/// indexed kinds. Keep in step with OutputPixelFormat below.
 		/// </summary>
-		internal override int NumBits
+		internal override int BytesPerPixel
 		{
 			get
             {
-				switch(this.colorFormat.InternalPngColorFormatType)
+				switch(this.colorFormat.Kind)
 				{
 					case PngColorKind.Rgb:
 						return 3;  
-					case PngColorKind.Argb:
+					case PngColorKind.Rgba:
 						return 4;					
-					case PngColorKind.Monochrome:
+					case PngColorKind.WinMonochrome:
 						return 1;
-					case PngColorKind.MatchingFaxRgb:
+					case PngColorKind.IndexedWin256:
 						return 3;
-					case PngColorKind.MatchingFaxBlackAndWhite:
+					case PngColorKind.Grayscale:
 						return 1;
 					// Unknown kinds fall back to 24bpp RGB. All three switches share this
 					// fallback, so keep them matched when adding a kind.
@@ -70,22 +70,22 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override PixelFormat PixelFormat
+		internal override PixelFormat OutputPixelFormat
 		{
 			get
             {
-				switch(this.colorFormat.InternalPngColorFormatType)
+				switch(this.colorFormat.Kind)
 				{
 					case PngColorKind.Rgb:
 						return PixelFormat.Format24bppRgb;  
-					case PngColorKind.Argb:
+					case PngColorKind.Rgba:
 						return PixelFormat.Format32bppArgb;
-					case PngColorKind.Monochrome:
+					case PngColorKind.WinMonochrome:
 						// Monochrome is stored as an 8bpp indexed bitmap, one byte per pixel.
 						return PixelFormat.Format8bppIndexed;					
-					case PngColorKind.MatchingFaxRgb:
+					case PngColorKind.IndexedWin256:
 						return PixelFormat.Format24bppRgb;
-					case PngColorKind.MatchingFaxBlackAndWhite:
+					case PngColorKind.Grayscale:
 						return PixelFormat.Format8bppIndexed;
 					default:
 						return PixelFormat.Format24bppRgb;
@@ -93,21 +93,21 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int NumChannels
+		internal override int ColorMode
 		{
 			get
             {
-				switch(this.colorFormat.InternalPngColorFormatType)
+				switch(this.colorFormat.Kind)
 				{
 					case PngColorKind.Rgb:
 						return 2;  
-					case PngColorKind.Argb:
+					case PngColorKind.Rgba:
 						return 4;
-					case PngColorKind.Monochrome:
+					case PngColorKind.WinMonochrome:
 						return 1;					
-					case PngColorKind.MatchingFaxRgb:
+					case PngColorKind.IndexedWin256:
 						return 2;
-					case PngColorKind.MatchingFaxBlackAndWhite:
+					case PngColorKind.Grayscale:
 						return 1;
 					default:
 						return 2;
@@ -131,7 +131,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
 		}
 
-		internal override ImageKind InternalImageFormatType
+		internal override ImageKind Kind
 		{
 			get
             {

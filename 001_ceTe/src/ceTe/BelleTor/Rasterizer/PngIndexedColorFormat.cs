@@ -58,7 +58,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
-        internal override PngColorKind _Deleted
+        internal override PngColorKind Kind
         {
             get
             {

@@ -7,6 +7,17 @@ namespace ceTe.BelleTor.Rasterizer
     {
         DitheringAlgorithm ditheringAlgorithm;
         int ditheringPercentage;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PngMonochromeColorFormat"/> class.
+        /// </summary>
+        /// <param name="ditheringAlgorithm">The dithering algorithm.</param>
+        /// <param name="ditheringPercent">The dithering percentage (0 to 100).</param>
+        public PngMonochromeColorFormat(DitheringAlgorithm ditheringAlgorithm, int ditheringPercent)
+        {
+            this.DitheringAlgorithm = ditheringAlgorithm;
+            this.DitheringPercent = ditheringPercent;
+        }
         /// <summary>
         /// Gets or sets the <see cref="DitheringAlgorithm"/>.
         /// </summary>
@@ -43,7 +54,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
-        internal override PngColorKind _Deleted
+        internal override PngColorKind Kind
         {
             get
             {

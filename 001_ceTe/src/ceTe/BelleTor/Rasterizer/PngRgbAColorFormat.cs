@@ -5,7 +5,7 @@ namespace ceTe.BelleTor.Rasterizer
     /// </summary>
     public class PngRgbAColorFormat : PngColorFormat
     {
-        internal override PngColorKind _Deleted
+        internal override PngColorKind Kind
         {
             get
             {

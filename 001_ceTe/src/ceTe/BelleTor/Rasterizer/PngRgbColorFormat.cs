@@ -13,7 +13,7 @@ namespace ceTe.BelleTor.Rasterizer
 		/// <summary>
 		/// PngImageFormat maps this kind to a 24bpp RGB bitmap, three bytes per pixel.
 		/// </summary>
-		internal override PngColorKind InternalPngColorFormatType
+		internal override PngColorKind Kind
 		{
 			get
 			{

@@ -17,6 +17,15 @@ namespace ceTe.BelleTor.Rasterizer
 		private int ditheringPercent;
 		private TiffMonochromeCompressionType compressionType;
 
+		/// <summary>
+		///	Initializes a new instance of the TiffMonochromeColorFormat class.
+		/// </summary>
+		/// <param name="compressionType">The compression of the TIFF image.</param>
+		public TiffMonochromeColorFormat(TiffMonochromeCompressionType compressionType)
+		{
+			this.compressionType = compressionType;
+		}
+
 		///<summary>
 		///	Gets or sets the dithering algorithm.
 		///</summary>		
@@ -74,7 +83,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override TiffColorKind InternalTiffColorFormatType
+		internal override TiffColorKind Kind
 		{
 			get
 			{
@@ -87,7 +96,7 @@ namespace ceTe.BelleTor.Rasterizer
 		/// CcitGroup4 is chosen. Both schemes encode bilevel images, which is why this setting sits
 		/// on the monochrome format.
 		/// </summary>
-		internal override EncoderValue TiffEncoderValue
+		internal override EncoderValue EncoderSetting
 		{
 			get
 			{
@@ -118,7 +127,7 @@ namespace ceTe.BelleTor.Rasterizer
 		/// <summary>
 		/// This kind carries no dithering or compression settings of its own.
 		/// </summary>
-		internal override TiffColorKind InternalTiffColorFormatType
+		internal override TiffColorKind Kind
 		{
 			get
 			{

@@ -47,6 +47,8 @@ namespace ceTe.BelleTor.Rasterizer
 			get { return new TiffIndexedColorFormat(); }
 		}
 
+		internal abstract TiffColorKind Kind { get; }
+
 		internal virtual EncoderValue EncoderSetting { get { return System.Drawing.Imaging.EncoderValue.CompressionLZW; } }
 	}
 }

@@ -5,7 +5,7 @@ namespace ceTe.BelleTor.Rasterizer
     /// </summary>
     public class TiffGrayscaleColorFormat : TiffColorFormat
     {
-        internal override TiffColorKind _Deleted
+        internal override TiffColorKind Kind
         {
             get
             {

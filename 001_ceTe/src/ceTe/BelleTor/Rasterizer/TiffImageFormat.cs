@@ -8,7 +8,7 @@ namespace ceTe.BelleTor.Rasterizer
 	public class TiffImageFormat : ImageFormat
 	{
 		/// <summary>
-		/// The TIFF compression comes from this color format (see TiffEncoderValue), not from this
+		/// The TIFF compression comes from this color format (see EncoderSetting), not from this
 		/// class.
 		/// </summary>
 		private TiffColorFormat colorFormat;
@@ -45,6 +45,71 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
+		/// <summary>
+		/// RGBA draws 32bpp ARGB, grayscale and monochrome an 8bpp gray bitmap (monochrome is then
+		/// dithered to 1bpp), RGB and indexed 24bpp RGB (indexed is then mapped to its palette).
+		/// </summary>
+		internal override int BytesPerPixel
+		{
+			get
+			{
+				switch (this.colorFormat.Kind)
+				{
+					case TiffColorKind.Rgba:
+						return 4;
+					case TiffColorKind.Grayscale:
+					case TiffColorKind.Monochrome:
+						return 1;
+					default:
+						return 3;
+				}
+			}
+		}
+
+		internal override PixelFormat OutputPixelFormat
+		{
+			get
+			{
+				switch (this.colorFormat.Kind)
+				{
+					case TiffColorKind.Rgba:
+						return PixelFormat.Format32bppArgb;
+					case TiffColorKind.Grayscale:
+					case TiffColorKind.Monochrome:
+						return PixelFormat.Format8bppIndexed;
+					default:
+						return PixelFormat.Format24bppRgb;
+				}
+			}
+		}
+
+		internal override int ColorMode
+		{
+			get
+			{
+				switch (this.colorFormat.Kind)
+				{
+					case TiffColorKind.Rgba:
+						return 4;
+					case TiffColorKind.Grayscale:
+					case TiffColorKind.Monochrome:
+						return 1;
+					default:
+						return 2;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The compression of the color format: LZW, or CCITT Group 3 or 4 for monochrome.
+		/// </summary>
+		internal override EncoderParameters GetEncoderParameters()
+		{
+			EncoderParameters encoderParameters = new EncoderParameters(1);
+			encoderParameters.Param[0] = new EncoderParameter(Encoder.Compression, (long)this.colorFormat.EncoderSetting);
+			return encoderParameters;
+		}
+
 		internal override string MimeType
 		{
 			get
@@ -53,7 +118,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
 		}
 
-		internal override ImageKind InternalImageFormatType
+		internal override ImageKind Kind
 		{
 			get
             {

@@ -58,7 +58,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
-        internal override TiffColorKind _Deleted
+        internal override TiffColorKind Kind
         {
             get
             {

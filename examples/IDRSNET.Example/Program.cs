@@ -9,7 +9,7 @@ using IDRSNET;
 
 namespace IDRSNET.Example
 {
-    internal static unsafe class Program
+    internal static class Program
     {
         private class ConsoleProgress : CProgress
         {
@@ -98,9 +98,8 @@ namespace IDRSNET.Example
 
             Console.WriteLine("8. Load a source image: " + image);
             CPage sourcePage = new CPage();
-            sourcePage.LoadSourceImage(image, true);
-            Console.WriteLine("    engine page: " + NativeStore.Get(sourcePage.m_pUnmanagedPage, "Width", 0) + "x" + NativeStore.Get(sourcePage.m_pUnmanagedPage, "Height", 0)
-                + " at " + NativeStore.Get(sourcePage.m_pUnmanagedPage, "Resolution", 0) + " dpi");
+            Report("    first page", () => sourcePage.LoadSourceImage(image, true));
+            Report("    second page", () => sourcePage.LoadSourceImage(image, true, 1));
             Report("    missing file", () => new CPage().LoadSourceImage(image + ".missing", true));
 
             Console.WriteLine("9. Dark borders");

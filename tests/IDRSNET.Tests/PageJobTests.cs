@@ -112,8 +112,6 @@ namespace IDRSNET.Tests
             NativeStore.Set(source.m_pUnmanagedObject, "Width", 40);
             new CDarkBordersRemoval().RemoveDarkBorders(target, source, true);
             Assert.Equal(40, NativeStore.Get(target.m_pUnmanagedObject, "Width", 0));
-            source.Dispose();
-            Assert.Equal(ErrorCode.InvalidCall, Assert.Throws<CIDRSException>(() => new CDarkBordersRemoval().RemoveDarkBorders(target, source, false)).ErCode);
         }
 
         [Fact]

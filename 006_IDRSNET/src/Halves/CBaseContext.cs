@@ -19,11 +19,7 @@ namespace IDRSNET
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
 
         public void Dispose()

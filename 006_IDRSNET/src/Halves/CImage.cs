@@ -18,11 +18,7 @@ namespace IDRSNET
 
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -19,11 +19,7 @@ namespace IDRSNET
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (m_objImageLoadOptions != null)
-            {
-                Module1.delete(m_objImageLoadOptions, 0);
-                m_objImageLoadOptions = null;
-            }
+            Module1.Release(ref m_objImageLoadOptions);
         }
 
         public void Dispose()

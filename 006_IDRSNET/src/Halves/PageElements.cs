@@ -68,11 +68,7 @@ namespace IDRSNET
 
         private unsafe void DisposeNative()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -90,11 +86,7 @@ namespace IDRSNET
 
         private unsafe void DisposeNative()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -107,11 +99,7 @@ namespace IDRSNET
 
         private unsafe void DisposeNative()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -124,11 +112,7 @@ namespace IDRSNET
 
         private unsafe void DisposeNative()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -141,11 +125,7 @@ namespace IDRSNET
 
         private unsafe void DisposeNative()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -222,11 +202,7 @@ namespace IDRSNET
     {
         private unsafe void DisposeNative()
         {
-            if (m_pPageFont != null)
-            {
-                Module1.delete(m_pPageFont, 0);
-                m_pPageFont = null;
-            }
+            Module1.Release(ref m_pPageFont);
         }
     }
 
@@ -234,11 +210,7 @@ namespace IDRSNET
     {
         private unsafe void DisposeNative()
         {
-            if (m_pPageStyleTextElement != null)
-            {
-                Module1.delete(m_pPageStyleTextElement, 0);
-                m_pPageStyleTextElement = null;
-            }
+            Module1.Release(ref m_pPageStyleTextElement);
         }
     }
 }

@@ -25,11 +25,7 @@ namespace IDRSNET
 
         private unsafe void hyu()
         {
-            if (m_pMemoryPageSet != null)
-            {
-                Module1.delete(m_pMemoryPageSet, 0);
-                m_pMemoryPageSet = null;
-            }
+            Module1.Release(ref m_pMemoryPageSet);
         }
     }
 
@@ -58,11 +54,7 @@ namespace IDRSNET
 
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pPersistentPageSet != null)
-            {
-                Module1.delete(m_pPersistentPageSet, 0);
-                m_pPersistentPageSet = null;
-            }
+            Module1.Release(ref m_pPersistentPageSet);
         }
     }
 
@@ -81,11 +73,7 @@ namespace IDRSNET
 
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pobjRangedPageQueue != null)
-            {
-                Module1.delete(m_pobjRangedPageQueue, 0);
-                m_pobjRangedPageQueue = null;
-            }
+            Module1.Release(ref m_pobjRangedPageQueue);
         }
     }
 }

@@ -1,15 +1,24 @@
 // The teardown halves of the wrapper classes: each releases the class's own native object once.
+internal unsafe partial class Module1
+{
+    // Deletes a wrapper's native object if it still has one, and forgets it.
+    internal static void Release<T>(ref T* p) where T : unmanaged
+    {
+        if (p != null)
+        {
+            delete(p, 0);
+            p = null;
+        }
+    }
+}
+
 namespace IDRSNET
 {
     public partial class NativeTextLineHandle
     {
         private unsafe void iey()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -17,11 +26,7 @@ namespace IDRSNET
     {
         private unsafe void igv()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -36,11 +41,7 @@ namespace IDRSNET
     {
         private unsafe void ilg()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -48,11 +49,7 @@ namespace IDRSNET
     {
         private unsafe void iko()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -60,11 +57,7 @@ namespace IDRSNET
     {
         private unsafe void ijl()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -72,11 +65,7 @@ namespace IDRSNET
     {
         private unsafe void ifc()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -84,11 +73,7 @@ namespace IDRSNET
     {
         private unsafe void iga()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -96,11 +81,7 @@ namespace IDRSNET
     {
         private unsafe void ifg()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -108,11 +89,7 @@ namespace IDRSNET
     {
         private unsafe void gfi()
         {
-            if (m_objImageOptions != null)
-            {
-                Module1.delete(m_objImageOptions, 0);
-                m_objImageOptions = null;
-            }
+            Module1.Release(ref m_objImageOptions);
         }
     }
 
@@ -120,11 +97,7 @@ namespace IDRSNET
     {
         private unsafe void gfg()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -132,11 +105,7 @@ namespace IDRSNET
     {
         private unsafe void gfe()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -144,11 +113,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pStopwatch != null)
-            {
-                Module1.delete(m_pStopwatch, 0);
-                m_pStopwatch = null;
-            }
+            Module1.Release(ref m_pStopwatch);
         }
     }
 
@@ -156,11 +121,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -168,11 +129,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedRecognitionZone != null)
-            {
-                Module1.delete(m_pUnmanagedRecognitionZone, 0);
-                m_pUnmanagedRecognitionZone = null;
-            }
+            Module1.Release(ref m_pUnmanagedRecognitionZone);
         }
     }
 
@@ -180,11 +137,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -192,11 +145,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -204,11 +153,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pPunchHoleRemoval != null)
-            {
-                Module1.delete(m_pPunchHoleRemoval, 0);
-                m_pPunchHoleRemoval = null;
-            }
+            Module1.Release(ref m_pPunchHoleRemoval);
         }
     }
 
@@ -216,11 +161,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pPolygon != null)
-            {
-                Module1.delete(m_pPolygon, 0);
-                m_pPolygon = null;
-            }
+            Module1.Release(ref m_pPolygon);
         }
     }
 
@@ -228,11 +169,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -240,11 +177,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanaged != null)
-            {
-                Module1.delete(m_pUnmanaged, 0);
-                m_pUnmanaged = null;
-            }
+            Module1.Release(ref m_pUnmanaged);
         }
     }
 
@@ -252,11 +185,7 @@ namespace IDRSNET
     {
         private unsafe void iot()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -292,16 +221,8 @@ namespace IDRSNET
     {
         private unsafe void ioj()
         {
-            if (m_pUnmanaged != null)
-            {
-                Module1.delete(m_pUnmanaged, 0);
-                m_pUnmanaged = null;
-            }
-            if (m_pNativeStream != null)
-            {
-                Module1.delete(m_pNativeStream, 0);
-                m_pNativeStream = null;
-            }
+            Module1.Release(ref m_pUnmanaged);
+            Module1.Release(ref m_pNativeStream);
         }
     }
 
@@ -309,11 +230,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -321,11 +238,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -333,11 +246,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -345,11 +254,7 @@ namespace IDRSNET
     {
         private unsafe void ihh()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -357,11 +262,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -369,11 +270,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -381,11 +278,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -393,11 +286,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -405,11 +294,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedPage != null)
-            {
-                Module1.delete(m_pUnmanagedPage, 0);
-                m_pUnmanagedPage = null;
-            }
+            Module1.Release(ref m_pUnmanagedPage);
         }
     }
 
@@ -417,11 +302,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseResources()
         {
-            if (m_pOcrContxtAdvPar != null)
-            {
-                Module1.delete(m_pOcrContxtAdvPar, 0);
-                m_pOcrContxtAdvPar = null;
-            }
+            Module1.Release(ref m_pOcrContxtAdvPar);
         }
     }
 
@@ -429,11 +310,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -441,11 +318,7 @@ namespace IDRSNET
     {
         private unsafe void hzl()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -453,11 +326,7 @@ namespace IDRSNET
     {
         private unsafe void hye()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -465,11 +334,7 @@ namespace IDRSNET
     {
         private unsafe void hxf()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -477,11 +342,7 @@ namespace IDRSNET
     {
         private unsafe void hww()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -489,11 +350,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pLngUtils != null)
-            {
-                Module1.delete(m_pLngUtils, 0);
-                m_pLngUtils = null;
-            }
+            Module1.Release(ref m_pLngUtils);
         }
     }
 
@@ -501,11 +358,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pImagePluginCapabilities != null)
-            {
-                Module1.delete(m_pImagePluginCapabilities, 0);
-                m_pImagePluginCapabilities = null;
-            }
+            Module1.Release(ref m_pImagePluginCapabilities);
         }
     }
 
@@ -513,11 +366,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pImagePluginCapability != null)
-            {
-                Module1.delete(m_pImagePluginCapability, 0);
-                m_pImagePluginCapability = null;
-            }
+            Module1.Release(ref m_pImagePluginCapability);
         }
     }
 
@@ -525,11 +374,7 @@ namespace IDRSNET
     {
         private unsafe void hvm()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -537,11 +382,7 @@ namespace IDRSNET
     {
         private unsafe void huw()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -549,11 +390,7 @@ namespace IDRSNET
     {
         private unsafe void clearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -570,11 +407,7 @@ namespace IDRSNET
     {
         private unsafe void hsd()
         {
-            if (m_pLicense != null)
-            {
-                Module1.delete(m_pLicense, 0);
-                m_pLicense = null;
-            }
+            Module1.Release(ref m_pLicense);
         }
     }
 
@@ -582,11 +415,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseResources()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -594,11 +423,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseResources()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -606,11 +431,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -618,11 +439,7 @@ namespace IDRSNET
     {
         private unsafe void clearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -630,11 +447,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedDocumentSplitParameters != null)
-            {
-                Module1.delete(m_pUnmanagedDocumentSplitParameters, 0);
-                m_pUnmanagedDocumentSplitParameters = null;
-            }
+            Module1.Release(ref m_pUnmanagedDocumentSplitParameters);
         }
     }
 
@@ -642,11 +455,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -654,11 +463,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pDocOutputPage != null)
-            {
-                Module1.delete(m_pDocOutputPage, 0);
-                m_pDocOutputPage = null;
-            }
+            Module1.Release(ref m_pDocOutputPage);
         }
     }
 
@@ -666,11 +471,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -678,11 +479,7 @@ namespace IDRSNET
     {
         private unsafe void _onClearUnmanaged()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -690,11 +487,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseUnmanaged()
         {
-            if (m_pDitherRemoval != null)
-            {
-                Module1.delete(m_pDitherRemoval, 0);
-                m_pDitherRemoval = null;
-            }
+            Module1.Release(ref m_pDitherRemoval);
         }
     }
 
@@ -702,11 +495,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pDespeckle != null)
-            {
-                Module1.delete(m_pDespeckle, 0);
-                m_pDespeckle = null;
-            }
+            Module1.Release(ref m_pDespeckle);
         }
     }
 
@@ -714,11 +503,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -726,11 +511,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pDeskew != null)
-            {
-                Module1.delete(m_pDeskew, 0);
-                m_pDeskew = null;
-            }
+            Module1.Release(ref m_pDeskew);
         }
     }
 
@@ -738,11 +519,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -750,11 +527,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -762,11 +535,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedCertifParams != null)
-            {
-                Module1.delete(m_pUnmanagedCertifParams, 0);
-                m_pUnmanagedCertifParams = null;
-            }
+            Module1.Release(ref m_pUnmanagedCertifParams);
         }
     }
 
@@ -774,11 +543,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -786,11 +551,7 @@ namespace IDRSNET
     {
         private unsafe void igx()
         {
-            if (m_pUnmanagedObject != null)
-            {
-                Module1.delete(m_pUnmanagedObject, 0);
-                m_pUnmanagedObject = null;
-            }
+            Module1.Release(ref m_pUnmanagedObject);
         }
     }
 
@@ -798,11 +559,7 @@ namespace IDRSNET
     {
         private unsafe void ReleaseResources()
         {
-            if (m_pBinarize != null)
-            {
-                Module1.delete(m_pBinarize, 0);
-                m_pBinarize = null;
-            }
+            Module1.Release(ref m_pBinarize);
         }
     }
 
@@ -810,11 +567,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pAdvancedDespeckle != null)
-            {
-                Module1.delete(m_pAdvancedDespeckle, 0);
-                m_pAdvancedDespeckle = null;
-            }
+            Module1.Release(ref m_pAdvancedDespeckle);
         }
     }
 
@@ -822,11 +575,7 @@ namespace IDRSNET
     {
         private unsafe void CloseAndReleaseMemory()
         {
-            if (m_pAdvancedBinarize != null)
-            {
-                Module1.delete(m_pAdvancedBinarize, 0);
-                m_pAdvancedBinarize = null;
-            }
+            Module1.Release(ref m_pAdvancedBinarize);
         }
     }
 }

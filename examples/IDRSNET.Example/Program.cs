@@ -98,7 +98,8 @@ namespace IDRSNET.Example
 
             Console.WriteLine("8. Load a source image: " + image);
             CPage sourcePage = new CPage();
-            Report("    first page", () => sourcePage.LoadSourceImage(image, true));
+            sourcePage.LoadSourceImage(image, true);
+            Console.WriteLine("    first page: loaded");
             Report("    second page", () => sourcePage.LoadSourceImage(image, true, 1));
             Report("    missing file", () => new CPage().LoadSourceImage(image + ".missing", true));
 

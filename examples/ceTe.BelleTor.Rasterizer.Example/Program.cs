@@ -30,6 +30,7 @@ internal static class Program
             ("bmp-mono", "bmp", new BmpImageFormat(BmpColorFormat.Monochrome)),
             ("tiff-lzw", "tif", ImageFormat.TiffWithLzw),
             ("tiff-g4", "tif", ImageFormat.TiffWithCcitGroup4),
+            ("tiff-rgba", "tif", new TiffImageFormat(TiffColorFormat.RgbA)),
             ("tiff-gray", "tif", new TiffImageFormat(TiffColorFormat.Grayscale)),
             ("tiff-indexed", "tif", new TiffImageFormat(TiffColorFormat.Indexed)),
         };
@@ -44,7 +45,8 @@ internal static class Program
                 foreach (var item in formats)
                 {
                     string file = Path.Combine(output, "page" + (index + 1) + "-" + item.Name + "." + item.Extension);
-                    rasterizer.Pages[index].Draw(file, item.Format, ImageSize.Dpi96);
+                    using (FileStream stream = File.Create(file))
+                        rasterizer.Pages[index].Draw(stream, item.Format, ImageSize.Dpi96);
                     Console.WriteLine("  " + file);
                 }
                 using (var bitmap = rasterizer.Pages[index].DrawToBitmap(BitmapColorFormat.Monochrome, ImageSize.Dpi150))

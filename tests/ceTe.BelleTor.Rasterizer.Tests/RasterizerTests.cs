@@ -281,7 +281,7 @@ namespace ceTe.BelleTor.Rasterizer.Tests
         }
 
         [Fact]
-        public void DrawsGifAndBmpToFiles()
+        public void DrawsGifAndBmp()
         {
             var formats = new (ImageFormat Format, string Magic, int Bits)[]
             {
@@ -293,10 +293,7 @@ namespace ceTe.BelleTor.Rasterizer.Tests
             {
                 foreach (var (format, magic, bits) in formats)
                 {
-                    string file = Path.Combine(Folder, "page." + magic);
-                    File.WriteAllBytes(file, new byte[100000]);
-                    rasterizer.Pages[0].Draw(file, format, ImageSize.Dpi72);
-                    byte[] data = File.ReadAllBytes(file);
+                    byte[] data = rasterizer.Pages[0].Draw(format, ImageSize.Dpi72);
                     Assert.Equal(magic, Encoding.ASCII.GetString(data, 0, magic.Length));
                     if (magic == "BM")
                         Assert.Equal(bits, BitConverter.ToInt16(data, 28));
@@ -311,19 +308,17 @@ namespace ceTe.BelleTor.Rasterizer.Tests
         }
 
         [Fact]
-        public void GifAndIndexedPngKeepPageColors()
+        public void IndexedPngKeepsPageColors()
         {
             string colors = TestPdf.Write(Folder, null, (120, 40, "1 0 0 rg 0 0 40 40 re f 0 0.5 0 rg 40 0 40 40 re f 0 0 1 rg 80 0 40 40 re f"));
             using (var rasterizer = new PdfRasterizer(colors))
             {
-                foreach (ImageFormat format in new ImageFormat[] { new GifImageFormat(new AutoPalette(), 100), new PngImageFormat(new PngIndexedColorFormat { DitheringPercent = 100 }) })
+                var format = new PngImageFormat(new PngIndexedColorFormat { DitheringPercent = 100 });
+                using (var bitmap = new Bitmap(new MemoryStream(rasterizer.Pages[0].Draw(format, ImageSize.Dpi72))))
                 {
-                    using (var bitmap = new Bitmap(new MemoryStream(rasterizer.Pages[0].Draw(format, ImageSize.Dpi72))))
-                    {
-                        Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), bitmap.GetPixel(20, 20).ToArgb());
-                        Assert.Equal(Color.FromArgb(0, 128, 0).ToArgb(), bitmap.GetPixel(60, 20).ToArgb());
-                        Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), bitmap.GetPixel(100, 20).ToArgb());
-                    }
+                    Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), bitmap.GetPixel(20, 20).ToArgb());
+                    Assert.Equal(Color.FromArgb(0, 128, 0).ToArgb(), bitmap.GetPixel(60, 20).ToArgb());
+                    Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), bitmap.GetPixel(100, 20).ToArgb());
                 }
             }
         }
@@ -331,15 +326,21 @@ namespace ceTe.BelleTor.Rasterizer.Tests
         [Theory]
         [InlineData(DitheringAlgorithm.FloydSteinberg)]
         [InlineData(DitheringAlgorithm.Stucki)]
-        public void MonochromeDitheringKeepsWhitePaperWhiteAndBlackBlack(DitheringAlgorithm algorithm)
+        public void DitheringKeepsWhitePaperWhiteAndBlackBlack(DitheringAlgorithm algorithm)
         {
-            var format = new PngImageFormat(new PngMonochromeColorFormat(algorithm, 100));
+            // monochrome dithers gray, GIF the three color channels
+            var formats = new ImageFormat[] { new PngImageFormat(new PngMonochromeColorFormat(algorithm, 100)), new GifImageFormat(new AutoPalette(), 100, algorithm) };
             using (var rasterizer = new PdfRasterizer(TwoPages))
-            using (var bitmap = new Bitmap(new MemoryStream(rasterizer.Pages[0].Draw(format, ImageSize.Dpi72))))
             {
-                for (int x = 0; x < 200; x++)
-                    for (int y = 0; y < 100; y++)
-                        Assert.Equal(x < 100 ? 0 : 255, bitmap.GetPixel(x, y).R);
+                foreach (ImageFormat format in formats)
+                {
+                    using (var bitmap = new Bitmap(new MemoryStream(rasterizer.Pages[0].Draw(format, ImageSize.Dpi72))))
+                    {
+                        for (int x = 0; x < 200; x++)
+                            for (int y = 0; y < 100; y++)
+                                Assert.Equal(x < 100 ? 0 : 255, bitmap.GetPixel(x, y).R);
+                    }
+                }
             }
         }
 

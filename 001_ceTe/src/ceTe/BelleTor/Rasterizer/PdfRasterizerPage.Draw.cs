@@ -33,17 +33,6 @@ namespace ceTe.BelleTor.Rasterizer
         }
 
         /// <summary>
-        /// Draws the page in the given image format to a file; an existing file is overwritten.
-        /// </summary>
-        public void Draw(string fileName, ImageFormat imageFormat, ImageSize imageSize)
-        {
-            using (FileStream stream = new FileStream(fileName, FileMode.Create))
-            {
-                Draw(stream, imageFormat, imageSize);
-            }
-        }
-
-        /// <summary>
         /// Draws the bitmap that an image format stores: monochrome formats are dithered to 1bpp
         /// and indexed formats and GIF are mapped to their palette.
         /// </summary>

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace Microsoft.SharePoint.Client
 {
-    public sealed class ClientContext(string webFullUrl) : IDisposable
+    public sealed class ClientContext(string webFullUrl)
     {
         private readonly List<Folder> pending = [];
 
@@ -61,8 +61,6 @@ namespace Microsoft.SharePoint.Client
                 throw new UnauthorizedAccessException("The sign-in was refused: a credential is empty.");
             SignedInWith = signedInWith;
         }
-
-        public void Dispose() { }
     }
 
     public sealed class Web(ClientContext context)

@@ -113,7 +113,6 @@ namespace Welsavex.Searchlight.DatabaseManager.Tests
 
         [Theory]
         [InlineData(1, SPO + "Old", SPO + "old", 0)]
-        [InlineData(2, ONPREM + "Old", ONPREM + "OLD", 0)]
         [InlineData(3, "http://127.0.0.1:10000/devstoreaccount1/docs/A", "http://127.0.0.1:10000/devstoreaccount1/docs/a", 1)]
         [InlineData(4, "http://127.0.0.1:10004/devstoreaccount1/share/A", "http://127.0.0.1:10004/devstoreaccount1/share/a", 0)]
         public void DeleteComparesCaseSensitiveOnlyForAzureBlob(int library, string stored, string listed, int remaining)

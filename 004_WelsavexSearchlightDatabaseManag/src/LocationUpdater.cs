@@ -553,7 +553,7 @@ namespace Welsavex.Searchlight.DatabaseManager
             var remainingLocationsList = new List<LocationModel>();
             StringBuilder deletedLocationPathsStringBuilder = null;
 
-            if (logger.IsTraceLogLevelEnabled())
+            if (logger.IsDebugLogLevelEnabled())
             {
                 deletedLocationPathsStringBuilder = new StringBuilder();
             }
@@ -613,7 +613,7 @@ namespace Welsavex.Searchlight.DatabaseManager
             var remainingLocationsList = new List<LocationModel>();
             StringBuilder deletedLocationPathsStringBuilder = null;
 
-            if (logger.IsTraceLogLevelEnabled())
+            if (logger.IsDebugLogLevelEnabled())
             {
                 deletedLocationPathsStringBuilder = new StringBuilder();
             }

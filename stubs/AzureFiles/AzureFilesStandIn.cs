@@ -41,7 +41,7 @@ namespace AzureFilesStandIn
 
             using HttpListenerResponse response = context.Response;
             HttpListenerRequest request = context.Request;
-            string[] segments = request.Url.AbsolutePath.Split(['/'], StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
+            string[] segments = request.RawUrl.Split('?')[0].Split(['/'], StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
             string restype = request.QueryString["restype"];
 
             response.Headers["x-ms-request-id"] = Guid.NewGuid().ToString();

@@ -75,11 +75,8 @@ namespace Welsavex.Searchlight.DatabaseManager.Tests
         [Fact]
         public void AzureBlobUpdateValidatesContainerAndCaseSensitivePrefix()
         {
-            string container = "docs" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var client = new BlobContainerClient("UseDevelopmentStorage=true", container);
-            client.Create();
-            client.UploadBlob("Reports/2024/a.txt", new BinaryData("a"));
-            string url = "http://127.0.0.1:10000/devstoreaccount1/" + container;
+            string url = NewContainer("Reports/2024/a.txt");
+            string container = url.Substring(url.LastIndexOf('/') + 1);
 
             var stopped = Update(3, [url + "/reports"], [.. azureAccount, "/ValidateLocations:true"]);
             Assert.Equal(1, stopped.ExitCode);
@@ -109,6 +106,36 @@ namespace Welsavex.Searchlight.DatabaseManager.Tests
             Assert.Contains($"Directory 'Dir2' of share 'share1' (location '{share}/Dir2') does not exist.", run.Output);
             Assert.Contains($"Share 'share1x' of location '{share}x' does not exist.", run.Output);
             Assert.Equal([share + "/Dir1"], inst.Locations(4));
+        }
+
+        [Fact]
+        public void SharePointLineThatIsNoUrlIsSkippedWhenAskedToContinue()
+        {
+            var run = Update(1, ["not-a-url", SPO + "Policies"], "/Username:ann", "/Password:pw", "/ValidateLocations:true", "/ContinueOnLocationValidationError:true");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Contains("Location 'not-a-url' is not a valid SharePoint URL.", run.Output);
+            Assert.Equal([SPO + "Old", SPO + "Policies"], inst.Locations(1));
+        }
+
+        [Fact]
+        public void HashInLocationIsValidatedAsPartOfThePath()
+        {
+            int port = FreePort();
+            inst.Folder("sp/contoso.sharepoint.com/sites/hr/Shared Documents/Q");
+            inst.Folder("files/share1/Q");
+            using var server = new AzureFilesServer(Path.Combine(inst.Root, "files"), port);
+            string[] spSignIn = ["/Username:ann", "/Password:pw"];
+
+            foreach (var (library, folder, switches) in new[] { (1, SPO + "Q", spSignIn), (3, NewContainer("Q/a.txt") + "/Q", azureAccount),
+                         (4, $"http://127.0.0.1:{port}/devstoreaccount1/share1/Q", azureAccount) })
+            {
+                var run = Update(library, [folder + "_x0023_1"], [.. switches, "/ValidateLocations:true"]);
+
+                Assert.Equal(1, run.ExitCode);
+                Assert.Contains($"'{folder}#1'", run.Output);
+                Assert.DoesNotContain(folder + "#1", inst.Locations(library));
+            }
         }
 
         [Theory]
@@ -141,6 +168,16 @@ namespace Welsavex.Searchlight.DatabaseManager.Tests
 
             Assert.Equal(1, run.ExitCode);
             Assert.Contains(message, run.Output);
+        }
+
+        /// <summary>A new Azurite container holding the blob; gives the container's URL.</summary>
+        private static string NewContainer(string blob)
+        {
+            string container = "docs" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var client = new BlobContainerClient("UseDevelopmentStorage=true", container);
+            client.Create();
+            client.UploadBlob(blob, new BinaryData("a"));
+            return "http://127.0.0.1:10000/devstoreaccount1/" + container;
         }
 
         private static int FreePort()

@@ -88,6 +88,20 @@ namespace Welsavex.Searchlight.DatabaseManager.Tests
         }
 
         [Fact]
+        public void DebugLogListsTheLocationsEachDeleteRemoved()
+        {
+            var regex = Delete(inst.WriteFile("r.txt", "/A$"), "/IsRegex:true", "/Debug:true");
+            Assert.Contains("Deleted Locations:" + Environment.NewLine + a.ToUpperInvariant(), regex.Output);
+            Assert.DoesNotContain("No locations deleted.", regex.Output);
+
+            Assert.Contains("No locations deleted.", Delete(inst.WriteFile("r.txt", "/A$"), "/IsRegex:true", "/Debug:true").Output);
+
+            var plain = Delete(inst.WriteFile("d.txt", old), "/Debug:true");
+            Assert.Contains("Deleted Locations:" + Environment.NewLine + old, plain.Output);
+            Assert.Empty(inst.Locations(1));
+        }
+
+        [Fact]
         public void DryRunWritesNothingAndIsRefusedWithDeleteAll()
         {
             var run = Delete(inst.WriteFile("d.txt", a), "/DryRun:true");

@@ -33,8 +33,8 @@ namespace Welsavex.Logging.Abstractions
         public static bool IsLevelEnabled(this IWelsavexLogger logger, WelsavexLogLevel level)
             => logger != null && level >= logger.MinimumLevel;
 
-        public static bool IsTraceLogLevelEnabled(this IWelsavexLogger logger)
-            => logger.IsLevelEnabled(WelsavexLogLevel.Trace);
+        public static bool IsDebugLogLevelEnabled(this IWelsavexLogger logger)
+            => logger.IsLevelEnabled(WelsavexLogLevel.Debug);
 
         public static void LogDebug(this IWelsavexLogger logger, string message)
             => Write(logger, WelsavexLogLevel.Debug, message);

@@ -104,5 +104,31 @@ namespace ceTe.BelleTor.Rasterizer.Tests
                 Assert.Equal(data, File.ReadAllBytes(file));
             }
         }
+
+        [Fact]
+        public void DrawsTwoTiffsOneAfterTheOtherIntoOneStream()
+        {
+            using (var rasterizer = new PdfRasterizer(TwoPages))
+            {
+                byte[] single = rasterizer.Pages[1].Draw(ImageFormat.TiffWithLzw, ImageSize.Dpi72);
+                byte[] multi = rasterizer.DrawToMultiPageTiff(ImageFormat.TiffWithCcitGroup4, ImageSize.Dpi72);
+                string file = Path.Combine(Folder, "two.tif");
+                File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+                using (var stream = new FileStream(file, FileMode.Append))
+                {
+                    rasterizer.Pages[1].Draw(stream, ImageFormat.TiffWithLzw, ImageSize.Dpi72);
+                    Assert.Equal(3 + single.Length, stream.Position);
+                    rasterizer.DrawToMultiPageTiff(stream, ImageFormat.TiffWithCcitGroup4, ImageSize.Dpi72);
+                    Assert.Equal(stream.Length, stream.Position);
+                }
+
+                byte[] data = File.ReadAllBytes(file);
+                Assert.Equal(new byte[] { 1, 2, 3 }.Concat(single).Concat(multi), data);
+                using (Tiff tiff = Open(data.Skip(3).Take(single.Length).ToArray()))
+                    Assert.Equal(new[] { 100, 200 }, new[] { Tag(tiff, TiffTag.IMAGEWIDTH), Tag(tiff, TiffTag.IMAGELENGTH) });
+                using (Tiff tiff = Open(data.Skip(3 + single.Length).ToArray()))
+                    Assert.Equal(2, tiff.NumberOfDirectories());
+            }
+        }
     }
 }

@@ -1,8 +1,8 @@
 namespace ceTe.BelleTor.Rasterizer
 {
 	/// <summary>
-	/// Keeps the license keys added through PdfRasterizer.AddLicense. This build holds no way to
-	/// check a key, so every key is refused.
+	/// Answers PdfRasterizer.AddLicense. This build holds no way to check a key, so it keeps no key
+	/// and refuses every one.
 	/// </summary>
 	internal static class LicenseManager
 	{

@@ -7,16 +7,20 @@ namespace ceTe.BelleTor.Rasterizer
 {
 	/// <summary>
 	/// Writes drawn pages as the pages of one TIFF image (System.Drawing under Mono writes neither
-	/// multipage TIFF nor its compression). The stream stays open.
+	/// multipage TIFF nor its compression). The TIFF is built in memory and written to the stream
+	/// from its position on Close, which leaves the position at the end; the stream stays open.
 	/// </summary>
 	internal class TiffWriter
 	{
 		private Tiff tiff;
 		private TiffColorFormat colorFormat;
+		private Stream stream;
+		private MemoryStream buffer = new MemoryStream();
 
 		internal TiffWriter(Stream stream, TiffColorFormat colorFormat)
 		{
-			this.tiff = Tiff.ClientOpen("image.tif", "w", stream, new OpenTiffStream());
+			this.stream = stream;
+			this.tiff = Tiff.ClientOpen("image.tif", "w", buffer, new OpenTiffStream());
 			this.colorFormat = colorFormat;
 		}
 
@@ -103,6 +107,7 @@ namespace ceTe.BelleTor.Rasterizer
 		internal void Close()
 		{
 			tiff.Close();
+			buffer.WriteTo(stream);
 		}
 
 		private static Compression ToCompression(EncoderValue encoderValue)
@@ -122,7 +127,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		// Flushes instead of closing, so the caller can still read or keep writing the stream.
+		// Flushes instead of closing, so the finished TIFF can still be copied from the buffer.
 		private class OpenTiffStream : TiffStream
 		{
 			public override void Close(object clientData)

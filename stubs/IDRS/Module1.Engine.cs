@@ -233,7 +233,7 @@ internal unsafe partial class Module1
         return p;
     }
 
-    // Loading an image: the file's width, height and resolution (frame uiPageIndex of a multi-page file).
+    // Loading an image: the file's width, height and resolution (frame uiPageIndex of a multi-page or multi-frame file).
     internal static void LoadSourceImage(CPage* p, ushort* strFileName, int bClearZones, uint uiPageIndex)
     {
         NativeStore.Values(p);
@@ -253,11 +253,13 @@ internal unsafe partial class Module1
         }
         using (image)
         {
-            if (uiPageIndex >= image.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page))
+            // a TIFF's frames are pages, an animated GIF's are times: count and select in the file's own dimension
+            System.Drawing.Imaging.FrameDimension frames = new System.Drawing.Imaging.FrameDimension(image.FrameDimensionsList[0]);
+            if (uiPageIndex >= image.GetFrameCount(frames))
             {
                 NativeStore.Fail(ErrorCode.InvalidImageIndex);
             }
-            image.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Page, (int)uiPageIndex);
+            image.SelectActiveFrame(frames, (int)uiPageIndex);
             NativeStore.Set(p, "Width", image.Width);
             NativeStore.Set(p, "Height", image.Height);
             NativeStore.Set(p, "Resolution", (int)Math.Round(image.HorizontalResolution));

@@ -1,7 +1,7 @@
 // Stand-in for the native document-recognition engine (IDRS): the memory of its objects.
 // A native object is a small unmanaged block; the values set on it are kept here under the block's address
-// and given back as they were set. A call on a null (or freed) object, or one made for another native class,
-// throws CIDRSException(InvalidCall).
+// and given back as they were set. A call on a null (or freed) object throws CIDRSException(InvalidCall), and so
+// does a call that checks its object's native class (Expect) on an object of another.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -105,6 +105,30 @@ namespace IDRSNET.Tests
         }
 
         [Fact]
+        public void LoadSourceImageTakesTheFramesOfAnAnimatedGifAsPages()
+        {
+            // GIF89a, 1 x 1, a two-colour table, looping (NETSCAPE2.0), then two one-pixel frames
+            byte[] frame = { 0x2C, 0, 0, 0, 0, 1, 0, 1, 0, 0, 2, 2, 0x44, 0x01, 0 };
+            string gif = Path.ChangeExtension(m_strImage, ".gif");
+            File.WriteAllBytes(gif, Concat(System.Text.Encoding.ASCII.GetBytes("GIF89a"), new byte[] { 1, 0, 1, 0, 0x80, 0, 0, 0, 0, 0, 255, 255, 255, 0x21, 0xFF, 11 },
+                System.Text.Encoding.ASCII.GetBytes("NETSCAPE2.0"), new byte[] { 3, 1, 0, 0, 0 }, frame, frame, new byte[] { 0x3B }));
+            try
+            {
+                using (CPage page = new CPage())
+                {
+                    page.LoadSourceImage(gif, true);
+                    Assert.Equal(1, NativeStore.Get(page.m_pUnmanagedPage, "Width", 0));
+                    page.LoadSourceImage(gif, true, 1);
+                    Assert.Equal(ErrorCode.InvalidImageIndex, Assert.Throws<CIDRSException>(() => page.LoadSourceImage(gif, true, 2)).ErCode);
+                }
+            }
+            finally
+            {
+                File.Delete(gif);
+            }
+        }
+
+        [Fact]
         public void RemoveDarkBordersLeavesTheSourceImageInTheTarget()
         {
             CImage source = new CImage();

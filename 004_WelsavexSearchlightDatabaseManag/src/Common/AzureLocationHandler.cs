@@ -24,7 +24,7 @@ namespace Welsavex.Searchlight.Common
         /// </summary>
         public async Task<bool> ValidateLocation(string url, bool validateFolder)
         {
-            if (!Uri.TryCreate(url.Replace("#", "%23"), UriKind.Absolute, out Uri uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+            if (!TryCreateHttpUri(url, out Uri uri))
             {
                 AddValidationError($"Location '{url}' is not a valid Azure Storage URL.");
                 return false;

@@ -67,5 +67,11 @@ namespace Welsavex.Searchlight.Common
         {
             validationResult.AppendLine(message);
         }
+
+        /// <summary>
+        /// An http(s) URL; a '#' (decoded from _x0023_) belongs to the path, not a fragment.
+        /// </summary>
+        protected static bool TryCreateHttpUri(string url, out Uri uri)
+            => Uri.TryCreate(url.Replace("#", "%23"), UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
     }
 }

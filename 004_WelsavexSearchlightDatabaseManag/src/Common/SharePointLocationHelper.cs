@@ -17,7 +17,7 @@ namespace Welsavex.Searchlight.Common
         /// </summary>
         public ClientContext CreateClientContext()
         {
-            string firstUrl = decodedLocations.Find(url => TryCreateSharePointUri(url, out _)) ?? decodedLocations[0];
+            string firstUrl = decodedLocations.Find(url => TryCreateHttpUri(url, out _)) ?? decodedLocations[0];
             var context = new ClientContext(new Uri(firstUrl).GetLeftPart(UriPartial.Authority));
 
             if (location.UseWebAuthentication)
@@ -39,7 +39,7 @@ namespace Welsavex.Searchlight.Common
         /// </summary>
         public async Task<bool> ValidateLocation(ClientContext clientContext, string url)
         {
-            if (!TryCreateSharePointUri(url, out Uri uri))
+            if (!TryCreateHttpUri(url, out Uri uri))
             {
                 AddValidationError($"Location '{url}' is not a valid SharePoint URL.");
                 return false;
@@ -60,11 +60,5 @@ namespace Welsavex.Searchlight.Common
 
             return folder.Exists;
         }
-
-        /// <summary>
-        /// An http(s) URL; a '#' (decoded from _x0023_) belongs to the path, not a fragment.
-        /// </summary>
-        private static bool TryCreateSharePointUri(string url, out Uri uri)
-            => Uri.TryCreate(url.Replace("#", "%23"), UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
     }
 }

@@ -59,8 +59,8 @@ internal class OctreeNode
 		}
 
 		int shiftRight = 7 - level;
-		int index = ((OctreeQuantizer.BitMasks[level] & (*(p + 2))) >> (shiftRight - 2)) |
-			((OctreeQuantizer.BitMasks[level] & (*(p + 1))) >> (shiftRight - 1)) |
+		int index = (((OctreeQuantizer.BitMasks[level] & (*(p + 2))) >> shiftRight) << 2) |
+			(((OctreeQuantizer.BitMasks[level] & (*(p + 1))) >> shiftRight) << 1) |
 			((OctreeQuantizer.BitMasks[level] & (*p)) >> (shiftRight));
 		OctreeNode child = children[index];
 		if (null == child)
@@ -160,8 +160,8 @@ internal class OctreeNode
 			int shiftRight = 7 - level;
 			// The child index takes red into bit 2, green into bit 1 and blue into bit 0. At level
 			// 0, red 200, green 100, blue 255 give 4 + 0 + 1 = 5.
-			int value = ((OctreeQuantizer.BitMasks[level] & (*(p + 2))) >> (shiftRight - 2)) |
-				((OctreeQuantizer.BitMasks[level] & (*(p + 1))) >> (shiftRight - 1)) |
+			int value = (((OctreeQuantizer.BitMasks[level] & (*(p + 2))) >> shiftRight) << 2) |
+				(((OctreeQuantizer.BitMasks[level] & (*(p + 1))) >> shiftRight) << 1) |
 				((OctreeQuantizer.BitMasks[level] & (*p)) >> (shiftRight));
 			if(null != children[value])
 			{

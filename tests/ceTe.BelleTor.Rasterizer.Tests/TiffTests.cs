@@ -102,6 +102,11 @@ namespace ceTe.BelleTor.Rasterizer.Tests
                 File.WriteAllBytes(file, new byte[data.Length * 4]);
                 rasterizer.DrawToMultiPageTiff(file, ImageFormat.TiffWithCcitGroup4, ImageSize.Dpi72);
                 Assert.Equal(data, File.ReadAllBytes(file));
+
+                // a size without DPI gives no pixels: the draw fails, and the file is closed all the same
+                var noDpi = new FixedImageSize { Width = 10, Height = 10 };
+                Assert.Throws<PdfRasterizerException>(() => rasterizer.DrawToMultiPageTiff(file, ImageFormat.TiffWithCcitGroup4, noDpi));
+                new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
 

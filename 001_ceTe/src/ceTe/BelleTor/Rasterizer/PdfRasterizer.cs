@@ -171,9 +171,15 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			// FileMode.Create overwrites an existing file of that name.
 			FileStream stream = new FileStream(fileName, FileMode.Create);
-			DrawToMultiPageTiff(stream, tiffImageFormat, imageSize);
-			stream.Flush();
-			stream.Close();
+			try
+			{
+				DrawToMultiPageTiff(stream, tiffImageFormat, imageSize);
+				stream.Flush();
+			}
+			finally
+			{
+				stream.Close();
+			}
 		}
 
 		/// <summary>

@@ -73,25 +73,32 @@ namespace ceTe.BelleTor.Rasterizer
             }
             catch (System.Exception ex)
             {
+                sourceBitmap.Dispose();
                 throw new PdfRasterizerException("Error while creating image.This may be due to unsupported image size or image resolution.", ex);
             }
             destinationBitmap.SetResolution((float)sourceBitmap.HorizontalResolution, (float)sourceBitmap.VerticalResolution);
             PdfRasterizerPage.CreateMonochromeColorPalette(sourceBitmap);
             bitmapData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
             bitmapData2 = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
-            if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
+            try
             {
-                ErrorDiffusion.DitherSerpentine(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
+                if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
+                {
+                    ErrorDiffusion.DitherSerpentine(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
+                }
+                else
+                {
+                    OrderedDithering.DitherOrdered(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
+                }
             }
-            else
+            finally
             {
-                OrderedDithering.DitherOrdered(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
-            }
-            destinationBitmap.UnlockBits(bitmapData2);
-            sourceBitmap.UnlockBits(bitmapData);
-            if (sourceBitmap != null)
-            {
-                ((System.IDisposable)(sourceBitmap)).Dispose();
+                destinationBitmap.UnlockBits(bitmapData2);
+                sourceBitmap.UnlockBits(bitmapData);
+                if (sourceBitmap != null)
+                {
+                    ((System.IDisposable)(sourceBitmap)).Dispose();
+                }
             }
             return destinationBitmap;
         }

@@ -174,7 +174,7 @@ internal partial class MedianCutQuantizer
 		box.h = 255;
 		box.i = 0;
 		int index = box.a;
-		if (index < box.b)
+		if (index <= box.b)
 		{
 			int[] values = this.colors;
 			do
@@ -209,7 +209,7 @@ internal partial class MedianCutQuantizer
 				}
 				index++;
 			}
-			while (index < box.b);
+			while (index <= box.b);
 		}
 		return box;
 	}

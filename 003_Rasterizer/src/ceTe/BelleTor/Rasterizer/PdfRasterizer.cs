@@ -116,9 +116,15 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			// FileMode.Create overwrites any existing file at fileName.
 			FileStream fileStream = new FileStream(fileName, FileMode.Create);
-			this.DrawToMultiPageTiff(fileStream, tiffImageFormat, imageSize);
-			fileStream.Flush();
-			fileStream.Close();
+			try
+			{
+				this.DrawToMultiPageTiff(fileStream, tiffImageFormat, imageSize);
+				fileStream.Flush();
+			}
+			finally
+			{
+				fileStream.Close();
+			}
 		}
 
 		private void ReleaseManaged()

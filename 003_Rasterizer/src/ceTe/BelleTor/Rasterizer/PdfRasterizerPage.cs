@@ -68,6 +68,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
             catch (Exception e)
             {
+                sourceBitmap.Dispose();
                 throw new PdfRasterizerException("Error while creating image." +
                     "This may be due to unsupported image size or image resolution.", e);
             }
@@ -82,14 +83,19 @@ namespace ceTe.BelleTor.Rasterizer
                 System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
 
             // dither them 
-            if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
-                MonochromeDither.Apply(sourceData, destData, ditherPercentage, sourceBitmapWidth, sourceBitmapHeight);
-            else
-                DitherMatrix.Apply(sourceData, destData, ditherPercentage, sourceBitmapWidth, sourceBitmapHeight);
-
-            returnValue.UnlockBits(destData);
-            sourceBitmap.UnlockBits(sourceData);
-            if (sourceBitmap != null) ((IDisposable)sourceBitmap).Dispose();
+            try
+            {
+                if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
+                    MonochromeDither.Apply(sourceData, destData, ditherPercentage, sourceBitmapWidth, sourceBitmapHeight);
+                else
+                    DitherMatrix.Apply(sourceData, destData, ditherPercentage, sourceBitmapWidth, sourceBitmapHeight);
+            }
+            finally
+            {
+                returnValue.UnlockBits(destData);
+                sourceBitmap.UnlockBits(sourceData);
+                if (sourceBitmap != null) ((IDisposable)sourceBitmap).Dispose();
+            }
             return returnValue;
         }
         #region IDisposable Members

@@ -14,7 +14,7 @@ namespace Welsavex.Searchlight.DatabaseManager
         public string Operation { get; set; }
         private Operation? operationAsEnum;
         public Operation? OperationAsEnum
-            => operationAsEnum ?? (Enum.TryParse(Operation, true, out Operation val) ? operationAsEnum = val : operationAsEnum);
+            => operationAsEnum ?? (Enum.TryParse(Operation, true, out Operation val) && Enum.IsDefined(typeof(Operation), val) ? operationAsEnum = val : operationAsEnum);
         public int DocumentLibraryID { get; set; }
         public string LocationsTextFile { get; set; }
         public bool ValidateLocations { get; set; }

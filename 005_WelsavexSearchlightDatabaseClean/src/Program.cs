@@ -155,7 +155,7 @@ namespace Welsavex.Searchlight.DatabaseCleanup
       
       try
       {
-        var registryKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Welsavex\Searchlight", true);
+        using var registryKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Welsavex\Searchlight");
         if (registryKey == null)
           return null;
 

@@ -30,6 +30,7 @@ public class CIDRSDocPage
 		}
 		m_iZoneCount = count;
 		m_objFormat = new CIDRSDocPageFormat(argPageFormat.Fonts, argPageFormat.Sections, argPageFormat.GeometricalShapes, argPageFormat.CellStyles, argPageFormat.ParagraphStyles);
+		m_xDetectedLanguages = new List<CIDRSLanguageCandidate>(3);
 	}
 
 	public CIDRSDocPage() {
@@ -37,7 +38,7 @@ public class CIDRSDocPage
 	}
 
 	public CIDRSDocPage op_Assign(CIDRSDocPage argPageToAssign) {
-		if (!Equals(argPageToAssign))
+		if (this != argPageToAssign)
 		{
 			m_iPageHeight = argPageToAssign.m_iPageHeight;
 			m_iPageWidth = argPageToAssign.m_iPageWidth;
@@ -62,6 +63,7 @@ public class CIDRSDocPage
 			}
 			pf = argPageToAssign.m_objFormat;
 			m_objFormat = new CIDRSDocPageFormat(pf.Fonts, pf.Sections, pf.GeometricalShapes, pf.CellStyles, pf.ParagraphStyles);
+			m_xDetectedLanguages = new List<CIDRSLanguageCandidate>(argPageToAssign.m_xDetectedLanguages);
 		}
 		return this;
 	}

@@ -265,8 +265,15 @@ namespace IDRSNET
 					char* chPtr;
 					IntPtr intPtr =
 						Marshal.StringToHGlobalUni(value);
-					chPtr = (char*)intPtr.ToPointer();
-					Module1.fam((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)chPtr);
+					try
+					{
+						chPtr = (char*)intPtr.ToPointer();
+						Module1.fam((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)chPtr);
+					}
+					finally
+					{
+						Marshal.FreeHGlobal(intPtr);
+					}
 				}
 				GC.KeepAlive(this);
 			}

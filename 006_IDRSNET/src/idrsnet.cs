@@ -44,6 +44,8 @@ namespace IDRSNET {
                 CIDRSException inner = argIDRSExceptionToAssign.m_pobjIDRSExceptionInner;
                 if (inner != null) {
                     m_pobjIDRSExceptionInner = new CIDRSException(inner);
+                } else {
+                    m_pobjIDRSExceptionInner = null;
                 }
             }
             return this;

@@ -75,6 +75,8 @@ namespace IDRSNET.Tests
             Assert.Equal(1, page.ZoneCount);
             Assert.False(page.Equals(new CIDRSDocPage()));
             Assert.True(new CIDRSDocPage().op_Assign(page).Equals(MakePage()));
+            page.DetectedLanguages.Add(new CIDRSLanguageCandidate());
+            Assert.Same(page.DetectedLanguages[0], Assert.Single(MakePage().op_Assign(page).DetectedLanguages));
 
             CIDRSDocBarcodeData barcode = new CIDRSDocBarcodeData(new CIDRSRect(1, 2, 3, 4), "123", 99, eBarcodeType.Ean13, 90, 0, 7);
             Assert.True(new CIDRSDocBarcodeData().op_Assign(barcode).Equals(barcode));

@@ -34,9 +34,9 @@ internal static unsafe class Module1
 	}
 
 	/// <summary>
-	/// Opens a document; null on failure, with the reason in DFPAGE_MININFO_lastError.
+	/// Opens a document; null on failure, with the reason in GetLastError.
 	/// </summary>
-	internal static void* DFPAGE_MININFO_open(byte* filePath, void* password)
+	internal static void* OpenDocument(byte* filePath, void* password)
 	{
 		return FPDF_LoadDocument(filePath, (byte*)password);
 	}
@@ -44,23 +44,23 @@ internal static unsafe class Module1
 	/// <summary>
 	/// The load code of the last failure: 1 unknown, 2 file, 3 format, 4 password, 5 security.
 	/// </summary>
-	internal static int DFPAGE_MININFO_lastError()
+	internal static int GetLastError()
 	{
 		return (int)FPDF_GetLastError();
 	}
 
-	internal static void DFPAGE_MININFO_err_close(void* document)
+	internal static void CloseDocument(void* document)
 	{
 		FPDF_CloseDocument(document);
 	}
 
-	internal static int DFPAGE_MININFO_pageCount(void* document)
+	internal static int GetPageCount(void* document)
 	{
 		return FPDF_GetPageCount(document);
 	}
 
-	// Frees the password string given to DFPAGE_MININFO_open; null is allowed.
-	internal static void DFPAGE_MININFO_page_relref(void* password)
+	// Frees the password string given to OpenDocument; null is allowed.
+	internal static void FreePassword(void* password)
 	{
 		if (password != null)
 		{
@@ -68,12 +68,12 @@ internal static unsafe class Module1
 		}
 	}
 
-	internal static uint DFPAGE_MININFO_data_lengthAtIndex(void* document, sbyte* tag, byte* buffer, uint length)
+	internal static uint GetMetaTextLength(void* document, sbyte* tag, byte* buffer, uint length)
 	{
 		return (uint)FPDF_GetMetaText(document, tag, buffer, length);
 	}
 
-	internal static uint DFPAGE_MININFO_data_valueAtIndex(void* document, sbyte* tag, byte* buffer, uint length)
+	internal static uint GetMetaText(void* document, sbyte* tag, byte* buffer, uint length)
 	{
 		return (uint)FPDF_GetMetaText(document, tag, buffer, length);
 	}

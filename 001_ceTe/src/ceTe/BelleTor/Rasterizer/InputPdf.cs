@@ -56,11 +56,11 @@ namespace ceTe.BelleTor.Rasterizer
 			{
 				_password = Module1.AllocString(password);
 			}
-			handle = Module1.DFPAGE_MININFO_open(_unsafeFilePath, _password);
+			handle = Module1.OpenDocument(_unsafeFilePath, _password);
 			if (handle == null)
 			{
-				int retVal = Module1.DFPAGE_MININFO_lastError();
-				Module1.DFPAGE_MININFO_page_relref(_password);
+				int retVal = Module1.GetLastError();
+				Module1.FreePassword(_password);
 				_password = null;
 				ReleaseResources();
 				throw MapRetValToException(retVal);
@@ -96,8 +96,8 @@ namespace ceTe.BelleTor.Rasterizer
 			pages = null;
 			if (handle != null)
 			{
-				Module1.DFPAGE_MININFO_page_relref(this._password);
-				Module1.DFPAGE_MININFO_err_close(handle);
+				Module1.FreePassword(this._password);
+				Module1.CloseDocument(handle);
 				handle = null;
 			}
 			if (_unsafeFilePath != null)
@@ -149,9 +149,9 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			uint bytes;
 			byte* ptr;
-			bytes = Module1.DFPAGE_MININFO_data_lengthAtIndex(handle, info, (byte*) 0, 0);
+			bytes = Module1.GetMetaTextLength(handle, info, (byte*) 0, 0);
 			ptr = (byte*)Module1.GlobalAlloc(bytes);
-			Module1.DFPAGE_MININFO_data_valueAtIndex(handle, info, ptr, bytes);
+			Module1.GetMetaText(handle, info, ptr, bytes);
 			string result = Marshal.PtrToStringUni(new IntPtr(ptr));
 			Module1.GlobalFree(ptr);
 			return result;

@@ -90,7 +90,7 @@ namespace ceTe.BelleTor.Rasterizer
 			this.pdfFile = pdfFile;
 			// The slot count is fixed from the native page count when the list is built; all slots
 			// start empty.
-			this.pageList = new InputPdfPage[Module1.DFPAGE_MININFO_pageCount(pdfFile.Handle)];
+			this.pageList = new InputPdfPage[Module1.GetPageCount(pdfFile.Handle)];
 		}
 
 		// removes entries from the page list

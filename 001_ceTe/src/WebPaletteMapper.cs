@@ -1,4 +1,4 @@
-internal class ColorWeightCalculator : ColorMapper
+internal class WebPaletteMapper : ColorMapper
 {
     internal override void Initialize()
     {

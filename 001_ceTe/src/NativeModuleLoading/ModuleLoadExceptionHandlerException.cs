@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Security;
 #pragma warning disable 1591
 
-namespace ba
+namespace NativeModuleLoading
 {
 #pragma warning restore 1591
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 #pragma warning disable 1591
 
-namespace ba
+namespace NativeModuleLoading
 {
 #pragma warning restore 1591
 

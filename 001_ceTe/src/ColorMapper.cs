@@ -59,7 +59,7 @@ internal struct ColorBox
 internal static class PaletteProvider
 {
 	// 256 grays, index 0 black to index 255 white
-	internal static readonly Color[] _Deleted = CreateGrayPalette();
+	internal static readonly Color[] GrayPalette = CreateGrayPalette();
 
 	private static Color[] CreateGrayPalette()
 	{

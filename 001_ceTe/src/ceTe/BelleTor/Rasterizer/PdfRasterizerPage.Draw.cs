@@ -41,7 +41,7 @@ namespace ceTe.BelleTor.Rasterizer
             Bitmap bitmap = DrawToBitmap(imageFormat.OutputPixelFormat, imageFormat.ColorMode, imageSize, imageFormat.AntiAliasing);
             if (bitmap.PixelFormat == PixelFormat.Format8bppIndexed)
             {
-                CreateMonochromeColorPalette(bitmap);
+                CreateGrayscaleColorPalette(bitmap);
             }
 
             object colorFormat = imageFormat;
@@ -78,7 +78,7 @@ namespace ceTe.BelleTor.Rasterizer
         /// </summary>
         private Bitmap DrawToBitmap(PixelFormat pixelFormat, int colorMode, ImageSize imageSize, bool antiAliasing)
         {
-            InputPdfPage page = inputPdf.Pages[handle];
+            InputPdfPage page = inputPdf.Pages[pageIndex];
             Dimensions dimensions = imageSize.GetDimensions(page);
             int width = dimensions.Width;
             int height = dimensions.Height;

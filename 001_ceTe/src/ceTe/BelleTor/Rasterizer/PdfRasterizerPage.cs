@@ -10,7 +10,7 @@ namespace ceTe.BelleTor.Rasterizer
     public partial class PdfRasterizerPage: System.IDisposable
     {
         private InputPdf inputPdf;
-        private int handle;
+        private int pageIndex;
 
         public byte[] Draw(ImageFormat imageFormat, ImageSize imageSize)
         {
@@ -29,7 +29,7 @@ namespace ceTe.BelleTor.Rasterizer
             {
                 case BitmapColorFormat.Grayscale:
                     Bitmap grayscaleBitmap = this.DrawToBitmap(PixelFormat.Format8bppIndexed, 1, imageSize, antiAliasing);
-                    CreateMonochromeColorPalette(grayscaleBitmap);
+                    CreateGrayscaleColorPalette(grayscaleBitmap);
                     return grayscaleBitmap;
                 case BitmapColorFormat.Monochrome:
                     Bitmap grayscaleBitmapMonochrome = this.DrawToBitmap(PixelFormat.Format8bppIndexed, 1, imageSize, antiAliasing);
@@ -45,10 +45,10 @@ namespace ceTe.BelleTor.Rasterizer
             return DrawToBitmap(colorFormat, imageSize, true);
         }
 
-        private static void CreateMonochromeColorPalette(System.Drawing.Bitmap bitmap)
+        private static void CreateGrayscaleColorPalette(System.Drawing.Bitmap bitmap)
         {
             ColorPalette bitmapColorPalette = bitmap.Palette;
-            Color[] palette = PaletteProvider._Deleted;
+            Color[] palette = PaletteProvider.GrayPalette;
             int index = 0;
             while (index < bitmapColorPalette.Entries.Length) 
             {
@@ -77,7 +77,7 @@ namespace ceTe.BelleTor.Rasterizer
                 throw new PdfRasterizerException("Error while creating image.This may be due to unsupported image size or image resolution.", ex);
             }
             destinationBitmap.SetResolution((float)sourceBitmap.HorizontalResolution, (float)sourceBitmap.VerticalResolution);
-            PdfRasterizerPage.CreateMonochromeColorPalette(sourceBitmap);
+            PdfRasterizerPage.CreateGrayscaleColorPalette(sourceBitmap);
             bitmapData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
             bitmapData2 = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
             try
@@ -103,17 +103,17 @@ namespace ceTe.BelleTor.Rasterizer
             return destinationBitmap;
         }
 
-        internal PdfRasterizerPage(InputPdf inputPdf, int handle)
+        internal PdfRasterizerPage(InputPdf inputPdf, int pageIndex)
         {
             this.inputPdf = inputPdf;
-            this.handle = handle;
+            this.pageIndex = pageIndex;
         }
 
-        internal int _Deleted
+        internal int PageIndex
         {
             get
             {
-                return handle;
+                return pageIndex;
             }
         }
 

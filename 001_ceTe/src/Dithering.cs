@@ -168,11 +168,11 @@ internal abstract partial class ErrorDiffusion
 
 		if (adjusted > 255)
 		{
-			return (byte)255;
+			return 255;
 		}
 		else if (adjusted < 0)
 		{
-			return (byte)0;
+			return 0;
 		}
 		else
 		{

@@ -76,7 +76,7 @@ namespace ceTe.BelleTor.Rasterizer
                 sourceBitmap.Dispose();
                 throw new PdfRasterizerException("Error while creating image.This may be due to unsupported image size or image resolution.", ex);
             }
-            destinationBitmap.SetResolution((float)sourceBitmap.HorizontalResolution, (float)sourceBitmap.VerticalResolution);
+            destinationBitmap.SetResolution(sourceBitmap.HorizontalResolution, sourceBitmap.VerticalResolution);
             PdfRasterizerPage.CreateGrayscaleColorPalette(sourceBitmap);
             bitmapData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
             bitmapData2 = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
@@ -97,7 +97,7 @@ namespace ceTe.BelleTor.Rasterizer
                 sourceBitmap.UnlockBits(bitmapData);
                 if (sourceBitmap != null)
                 {
-                    ((System.IDisposable)(sourceBitmap)).Dispose();
+                    sourceBitmap.Dispose();
                 }
             }
             return destinationBitmap;

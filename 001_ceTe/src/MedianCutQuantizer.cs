@@ -31,7 +31,7 @@ internal partial class MedianCutQuantizer
 		this.width = width;
 		this.height = height;
 		this.bitsPerChannel = 8;
-		int[] counts = new int[16777216];
+		int[] counts = new int[colorSpaceSize];
 		histogram = counts;
 		for (int row = 0; row < height; ++row)
 		{

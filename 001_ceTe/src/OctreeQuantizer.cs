@@ -23,8 +23,7 @@ internal class OctreeQuantizer
 		// Nine slots, one for each level from 0 to 8.
 		nodesByLevel = new OctreeNode[9];
 		root = new OctreeNode(0, depth, this);
-		Color c = Color.FromArgb(0, 0, 0);
-		lastColor = c;
+		lastColor = Color.FromArgb(0, 0, 0);
 		cachedNode = null;
 	}
 

@@ -17,10 +17,8 @@ internal abstract class PixelProcessor
 	/// </summary>
 	protected virtual unsafe void ProcessBitmap(BitmapData bitmapData, int width, int height)
 	{
-		System.IntPtr pointer = bitmapData.Scan0;
-		void * rawPointer = pointer.ToPointer();
 		int stride = bitmapData.Stride;
-		byte * pixelRow = (byte *)rawPointer;
+		byte * pixelRow = (byte *)bitmapData.Scan0.ToPointer();
 
 		for (int row = 0; row < height; ++row)
 		{

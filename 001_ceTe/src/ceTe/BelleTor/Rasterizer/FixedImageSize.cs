@@ -79,9 +79,7 @@ namespace ceTe.BelleTor.Rasterizer {
 		}
 
 		internal override Dimensions GetDimensions(InputPdfPage page) {
-			float width = this.width;
 			float horizontalPixels = horizontalDpi * width;
-			float height = this.height;
 			float verticalPixels = verticalDpi * height;
 
 			switch (unitType) {

@@ -63,8 +63,7 @@ namespace ceTe.BelleTor.Rasterizer {
 		/// Initializes a new instance of the GifImageFormat class with the specified properties.
 		/// </summary>
 		public GifImageFormat() {
-			Palette colorPalette = ceTe.BelleTor.Rasterizer.ImageFormat.DefaultColorPalette;
-			this.colorPalette = colorPalette;
+			this.colorPalette = ceTe.BelleTor.Rasterizer.ImageFormat.DefaultColorPalette;
 			int ditheringPercent =ceTe.BelleTor.Rasterizer.ImageFormat.DefaultDitheringPercent;
 			if (ditheringPercent >= 0 && ditheringPercent <= 100) {
 				this.ditheringPercent = ditheringPercent;

@@ -88,10 +88,9 @@ namespace ceTe.BelleTor.Rasterizer
 		/// </summary>
 		private unsafe void ReleaseResources()
 		{
-			IDisposable wrappedPages = pages;
-			if (wrappedPages != null)
+			if (pages != null)
 			{
-				wrappedPages.Dispose();
+				pages.Dispose();
 			}
 			pages = null;
 			if (handle != null)

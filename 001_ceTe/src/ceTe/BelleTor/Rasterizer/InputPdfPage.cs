@@ -28,19 +28,15 @@ namespace ceTe.BelleTor.Rasterizer {
 		internal int ordinalIndex;
 
 		private void Release() {
-			IntPtr localHandle = handle;
-
-			if (localHandle != IntPtr.Zero) {
-				iPdfium.PageDLL.UnloadPage(localHandle);
+			if (handle != IntPtr.Zero) {
+				iPdfium.PageDLL.UnloadPage(handle);
 				handle = IntPtr.Zero;
 			}
 		}
 
 		private void ReleaseOnFinalize() {
-			IntPtr localHandle = handle;
-
-			if (localHandle != IntPtr.Zero) {
-				iPdfium.PageDLL.UnloadPage(localHandle);
+			if (handle != IntPtr.Zero) {
+				iPdfium.PageDLL.UnloadPage(handle);
 				handle = IntPtr.Zero;
 			}
 		}

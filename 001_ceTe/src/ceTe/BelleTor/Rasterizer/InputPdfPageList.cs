@@ -36,12 +36,11 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-                InputPdfPage[] pages = this.pageList;
                 // Index is 0-based; negative or past-the-end values throw PdfRasterizerException,
                 // not IndexOutOfRangeException.
-                if ((index < pages.Length) && (index >= 0))
+                if ((index < pageList.Length) && (index >= 0))
                 {
-                    if (pages[index] == null)
+                    if (pageList[index] == null)
                     {
                         // Pages are created on first access and cached, so repeated indexing
                         // returns the same object until ClearPage drops it.
@@ -72,10 +71,9 @@ namespace ceTe.BelleTor.Rasterizer
 			{
 				for (index = 0; index < pageList.Length; ++index)
 				{
-                    IDisposable pLst = pageList[index];
-                    if (pLst != null)
+                    if (pageList[index] != null)
                     {
-                        pLst.Dispose();
+                        pageList[index].Dispose();
                     }
                     pageList[index] = null;
 				}

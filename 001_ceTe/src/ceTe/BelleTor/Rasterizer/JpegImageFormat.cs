@@ -79,8 +79,7 @@ namespace ceTe.BelleTor.Rasterizer
 		internal override EncoderParameters GetEncoderParameters()
 		{
 			EncoderParameters encoderParameters = new EncoderParameters(1);
-			int quality = this.qualityValue;					
-			encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+			encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)this.qualityValue);
 			return encoderParameters;
 		}
 		

@@ -47,11 +47,10 @@ namespace ceTe.BelleTor.Rasterizer
         private void FinalizeImplementation()
         {
             int index;
-            List<PdfRasterizerPage> list = pageList;
-            if (list != null)
+            if (pageList != null)
             {
                 index = 0;
-                while (index < list.Count)
+                while (index < pageList.Count)
                 {
                     pageList[index] = null;
                     index = index + 1;

@@ -48,12 +48,12 @@ namespace ceTe.BelleTor.Rasterizer
         /// </summary>
         public static TiffImageFormat TiffWithLzw => new TiffImageFormat(new TiffRgbColorFormat());
 
-        private bool aa;
+        private bool antiAliasing;
 
         /// <summary>
         /// Gets or sets a value indicating whether to antialias the output image.
         /// </summary>
-        public bool AntiAliasing { get { return this.aa; } set { this.aa = value; } }
+        public bool AntiAliasing { get { return this.antiAliasing; } set { this.antiAliasing = value; } }
 
         /// <summary>
         /// Gets or sets the default dithering percentage.

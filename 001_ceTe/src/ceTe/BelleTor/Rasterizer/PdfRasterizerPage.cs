@@ -63,8 +63,8 @@ namespace ceTe.BelleTor.Rasterizer
             int sourceHeight;
             int sourceWidth = sourceBitmap.Width;
             sourceHeight = sourceBitmap.Height;
-            BitmapData bitmapData2;
-            BitmapData bitmapData;
+            BitmapData destinationData;
+            BitmapData sourceData;
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, sourceWidth, sourceHeight);
             Bitmap destinationBitmap = null;
             try
@@ -78,23 +78,23 @@ namespace ceTe.BelleTor.Rasterizer
             }
             destinationBitmap.SetResolution(sourceBitmap.HorizontalResolution, sourceBitmap.VerticalResolution);
             PdfRasterizerPage.CreateGrayscaleColorPalette(sourceBitmap);
-            bitmapData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
-            bitmapData2 = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
+            sourceData = sourceBitmap.LockBits(rect, ImageLockMode.ReadOnly, pixelFormat);
+            destinationData = destinationBitmap.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format1bppIndexed);
             try
             {
                 if (ditheringAlgorithm == DitheringAlgorithm.FloydSteinberg)
                 {
-                    ErrorDiffusion.DitherSerpentine(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
+                    ErrorDiffusion.DitherSerpentine(sourceData, destinationData, ditheringPercentage, sourceWidth, sourceHeight);
                 }
                 else
                 {
-                    OrderedDithering.DitherOrdered(bitmapData, bitmapData2, ditheringPercentage, sourceWidth, sourceHeight);
+                    OrderedDithering.DitherOrdered(sourceData, destinationData, ditheringPercentage, sourceWidth, sourceHeight);
                 }
             }
             finally
             {
-                destinationBitmap.UnlockBits(bitmapData2);
-                sourceBitmap.UnlockBits(bitmapData);
+                destinationBitmap.UnlockBits(destinationData);
+                sourceBitmap.UnlockBits(sourceData);
                 if (sourceBitmap != null)
                 {
                     sourceBitmap.Dispose();

@@ -41,7 +41,7 @@ internal class OctreeNode
 		else
 		{
 			children = new OctreeNode[8];
-			quantizer.Boxes[level] = this;
+			quantizer.NodesByLevel[level] = this;
 		}
 	}
 

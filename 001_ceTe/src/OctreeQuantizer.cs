@@ -69,7 +69,7 @@ internal class OctreeQuantizer
 		}
 	}
 
-	internal OctreeNode[] Boxes
+	internal OctreeNode[] NodesByLevel
 	{
 		get
 		{

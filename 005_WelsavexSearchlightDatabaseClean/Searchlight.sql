@@ -1,4 +1,4 @@
--- Searchlight database schema (SQLite), plainest working form.
+-- Searchlight database schema (SQLite).
 -- Make a database: sqlite3 <installation>/data/Searchlight.db < Searchlight.sql
 CREATE TABLE IF NOT EXISTS Audit (
   AuditID INTEGER PRIMARY KEY,

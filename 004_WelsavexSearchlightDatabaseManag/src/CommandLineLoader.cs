@@ -51,9 +51,9 @@ namespace Welsavex.Searchlight.DatabaseManager
             do
             {
                 // Operation
-                value = GetValueAsString(Constants.COMMAND_LINE_OPERARTION);
+                value = GetValueAsString(Constants.COMMAND_LINE_OPERATION);
                 if (value != null)
-                    this.settings.Operation = GetStringValue(Constants.COMMAND_LINE_OPERARTION, value);
+                    this.settings.Operation = GetStringValue(Constants.COMMAND_LINE_OPERATION, value);
 
                 // Username
                 value = GetValueAsString(Constants.COMMAND_LINE_USERNAME);

@@ -3,7 +3,7 @@ namespace Welsavex.Searchlight.DatabaseManager
     internal static class Constants
     {
         // Command line switches (/Name:value)
-        internal const string COMMAND_LINE_OPERARTION = "Operation";
+        internal const string COMMAND_LINE_OPERATION = "Operation";
         internal const string COMMAND_LINE_LOG_FILE_PATH = "LogFile";
         internal const string COMMAND_LINE_LOG_TO_FILE = "LogToFile";
         internal const string COMMAND_LINE_LOG_TO_CONSOLE = "LogToConsole";

@@ -216,12 +216,12 @@ namespace Welsavex.Searchlight.DatabaseManager
         /// </summary>
         /// <param name="property">Property value for the whose value is getting pass as string.</param>
         /// <param name="value">String value</param>
-        /// <param name="delimeter">The character to be used to separate the delimiter.</param>
-        /// <returns>A string array where each element is made up from the string delimited by the delimeter.</returns>
-        private string[] GetStringArraryValue(string property, string value, string delimeter)
+        /// <param name="delimiter">The character to be used to separate the delimiter.</param>
+        /// <returns>A string array where each element is made up from the string delimited by the delimiter.</returns>
+        private string[] GetStringArrayValue(string property, string value, string delimiter)
         {
             GetStringValue(property, value);
-            return value.Trim().Split(new string[] { delimeter, Constants.SPACE }, System.StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray<string>();
+            return value.Trim().Split(new string[] { delimiter, Constants.SPACE }, System.StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray<string>();
         }
 
         /// <summary>
@@ -267,11 +267,11 @@ namespace Welsavex.Searchlight.DatabaseManager
         /// <returns>Double value converted from the passed string value</returns>
         private double GetDoubleValue(string property, string value)
         {
-            if (double.TryParse(value, out double intValue))
+            if (double.TryParse(value, out double doubleValue))
             {
                 if (settings.Logger.IsLevelEnabled(WelsavexLogLevel.Debug))
-                    settings.Logger.LogDebug(property + Constants.EQUAL + intValue);
-                return intValue;
+                    settings.Logger.LogDebug(property + Constants.EQUAL + doubleValue);
+                return doubleValue;
             }
             else
             {

@@ -225,9 +225,7 @@ namespace Welsavex.Searchlight.DatabaseManager
                 WriteErrorAndExit("No valid file system locations found in text file.");
             }
 
-            var task = fileSystemFileHelper.ValidateLocations(decodedUrls, parameters.ValidateLocations).GetAwaiter();
-
-            if (task.GetResult())
+            if (fileSystemFileHelper.ValidateLocations(decodedUrls, parameters.ValidateLocations).GetAwaiter().GetResult())
             {
                 WriteValidationError(fileSystemFileHelper.GetValidationResult(), parameters.ContinueOnLocationValidationError);
             }

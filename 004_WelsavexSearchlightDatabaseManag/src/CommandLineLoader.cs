@@ -36,7 +36,7 @@ namespace Welsavex.Searchlight.DatabaseManager
             if (value != null)
                 this.settings.LogToConsole = GetBoolValue(Constants.COMMAND_LINE_LOG_TO_CONSOLE, value);
 
-            //LOG FILE
+            //LOG TO FILE
             value = GetValueAsString(Constants.COMMAND_LINE_LOG_TO_FILE);
             if (value != null)
                 this.settings.LogToFile = GetBoolValue(Constants.COMMAND_LINE_LOG_TO_FILE, value);

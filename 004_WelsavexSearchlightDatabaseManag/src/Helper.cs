@@ -21,7 +21,7 @@ namespace Welsavex.Searchlight.DatabaseManager
         /// <param name="msg">The message to be logged.</param>
         /// <param name="continueOnLocationValidationError">True if operation should not proceed if validation of
         /// a location fails. False otherwise.</param>
-        /// <param name="logger">Logger (IAqualogger).</param>
+        /// <param name="logger">Logger (IWelsavexLogger).</param>
         internal static void WriteValidationError(
             string msg,
             bool continueOnLocationValidationError,

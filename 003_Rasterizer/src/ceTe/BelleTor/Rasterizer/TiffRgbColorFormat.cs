@@ -1,0 +1,13 @@
+namespace ceTe.BelleTor.Rasterizer
+{
+	public class TiffRgbColorFormat : TiffColorFormat
+	{
+		internal override TiffColorType ColorType
+		{
+			get
+			{
+				return TiffColorType.e;
+			}
+		}
+	}
+}

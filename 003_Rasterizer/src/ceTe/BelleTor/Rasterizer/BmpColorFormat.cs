@@ -21,6 +21,6 @@ namespace ceTe.BelleTor.Rasterizer
 		}
 
 		
-		internal abstract h ColorType { get; }
+		internal abstract BmpColorType ColorType { get; }
 	}
 }

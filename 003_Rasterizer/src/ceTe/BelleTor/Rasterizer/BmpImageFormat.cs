@@ -30,7 +30,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				if (this.colorFormat.ColorType == h.b)
+				if (this.colorFormat.ColorType == BmpColorType.Monochrome)
 				{
 					return 1;
 				}
@@ -43,7 +43,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				if (this.colorFormat.ColorType == h.b)
+				if (this.colorFormat.ColorType == BmpColorType.Monochrome)
 				{
 					return PixelFormat.Format8bppIndexed;
 				}
@@ -56,7 +56,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				if (this.colorFormat.ColorType == h.b)
+				if (this.colorFormat.ColorType == BmpColorType.Monochrome)
 				{
 					return 1;
 				}
@@ -80,11 +80,11 @@ namespace ceTe.BelleTor.Rasterizer
 		}
 
 
-		internal override k FormatType
+		internal override ImageFormatKind FormatKind
 		{
 			get
 			{
-				return k.a;
+				return ImageFormatKind.Bmp;
 			}
 		}
 

@@ -38,11 +38,11 @@ namespace ceTe.BelleTor.Rasterizer
             }
 		}
 
-		internal override h ColorType
+		internal override BmpColorType ColorType
 		{
 			get
 			{
-				return h.b;
+				return BmpColorType.Monochrome;
 			}
 		}
 	}

@@ -2,11 +2,11 @@ namespace ceTe.BelleTor.Rasterizer
 {
 	public class BmpRgbColorFormat : BmpColorFormat
 	{
-		internal override h ColorType
+		internal override BmpColorType ColorType
 		{
 			get
 			{
-				return h.a;
+				return BmpColorType.Rgb;
 			}
 		}
 	}

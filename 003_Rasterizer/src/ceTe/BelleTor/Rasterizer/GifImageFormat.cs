@@ -157,11 +157,11 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override k FormatType
+		internal override ImageFormatKind FormatKind
 		{
 			get
 			{
-				return k.e;
+				return ImageFormatKind.Gif;
 			}
 		}
 

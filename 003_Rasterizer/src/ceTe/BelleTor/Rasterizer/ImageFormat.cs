@@ -156,7 +156,7 @@ namespace ceTe.BelleTor.Rasterizer
 		internal abstract string MimeType { get; }
 
 
-		internal abstract k FormatType { get; }
+		internal abstract ImageFormatKind FormatKind { get; }
 
 
 		private bool antiAliasing;

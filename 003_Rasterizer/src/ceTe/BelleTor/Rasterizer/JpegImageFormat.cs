@@ -26,7 +26,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int ChannelCount
+		internal override int ComponentCount
 		{
 			get
 			{
@@ -34,7 +34,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override PixelFormat RenderPixelFormat
+		internal override PixelFormat OutputPixelFormat
 		{
 			get
 			{
@@ -42,7 +42,7 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int NativeColorMode
+		internal override int ColorMode
 		{
 			get
 			{
@@ -62,7 +62,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return ImageFormatKind.c;
+				return ImageFormatKind.Jpeg;
 			}
 		}
 		/// <summary>

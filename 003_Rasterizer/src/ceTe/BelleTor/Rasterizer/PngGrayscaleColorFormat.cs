@@ -2,7 +2,7 @@ namespace ceTe.BelleTor.Rasterizer
 {
     public class PngGrayscaleColorFormat : PngColorFormat
     {
-        internal override PngColorType _Deleted
+        internal override PngColorType ColorType
         {
             get
             {

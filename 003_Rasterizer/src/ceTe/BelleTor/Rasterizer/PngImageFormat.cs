@@ -19,12 +19,12 @@ namespace ceTe.BelleTor.Rasterizer
 		}
 
 		/// <summary>
-		/// ChannelCount, RenderPixelFormat and NativeColorMode must agree for each color type.
-		/// Types e and b give 3 channels, 24bpp RGB and mode 2. Type d gives 4 channels, 32bpp ARGB
-		/// and mode 4. Types c and a give 1 channel, 8bpp indexed and mode 1. Any other type falls
-		/// back to RGB.
+		/// ComponentCount, OutputPixelFormat and ColorMode must agree for each color type.
+		/// Rgb and Indexed give 3 channels, 24bpp RGB and mode 2. RgbA gives 4 channels, 32bpp ARGB
+		/// and mode 4. Monochrome and Grayscale give 1 channel, 8bpp indexed and mode 1. Any other
+		/// type falls back to RGB.
 		/// </summary>
-		internal override int ChannelCount
+		internal override int ComponentCount
 		{
 			get
 			{
@@ -33,23 +33,23 @@ namespace ceTe.BelleTor.Rasterizer
 				// checking.
 				PngColorType colorType = this.colorFormat.ColorType;
 				int result;
-				if (colorType == PngColorType.e)
+				if (colorType == PngColorType.Rgb)
 				{
 					result = 3;
 				}
-				else if (colorType == PngColorType.d)
+				else if (colorType == PngColorType.RgbA)
 				{
 					result = 4;
 				}
-				else if (colorType == PngColorType.c)
+				else if (colorType == PngColorType.Monochrome)
 				{
 					result = 1;
 				}
-				else if (colorType == PngColorType.b)
+				else if (colorType == PngColorType.Indexed)
 				{
 					result = 3;
 				}
-				else if (colorType == PngColorType.a)
+				else if (colorType == PngColorType.Grayscale)
 				{
 					result = 1;
 				}
@@ -61,29 +61,29 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override PixelFormat RenderPixelFormat
+		internal override PixelFormat OutputPixelFormat
 		{
 			get
 			{
 				PngColorType colorType = this.colorFormat.ColorType;
 				PixelFormat result;
-				if (colorType == PngColorType.e)
+				if (colorType == PngColorType.Rgb)
 				{
 					result = PixelFormat.Format24bppRgb;
 				}
-				else if (colorType == PngColorType.d)
+				else if (colorType == PngColorType.RgbA)
 				{
 					result = PixelFormat.Format32bppArgb;
 				}
-				else if (colorType == PngColorType.c)
+				else if (colorType == PngColorType.Monochrome)
 				{
 					result = PixelFormat.Format8bppIndexed;
 				}
-				else if (colorType == PngColorType.b)
+				else if (colorType == PngColorType.Indexed)
 				{
 					result = PixelFormat.Format24bppRgb;
 				}
-				else if (colorType == PngColorType.a)
+				else if (colorType == PngColorType.Grayscale)
 				{
 					result = PixelFormat.Format8bppIndexed;
 				}
@@ -95,29 +95,29 @@ namespace ceTe.BelleTor.Rasterizer
 			}
 		}
 
-		internal override int NativeColorMode
+		internal override int ColorMode
 		{
 			get
 			{
 				PngColorType colorType = this.colorFormat.ColorType;
 				int result;
-				if (colorType == PngColorType.e)
+				if (colorType == PngColorType.Rgb)
 				{
 					result = 2;
 				}
-				else if (colorType == PngColorType.d)
+				else if (colorType == PngColorType.RgbA)
 				{
 					result = 4;
 				}
-				else if (colorType == PngColorType.c)
+				else if (colorType == PngColorType.Monochrome)
 				{
 					result = 1;
 				}
-				else if (colorType == PngColorType.b)
+				else if (colorType == PngColorType.Indexed)
 				{
 					result = 2;
 				}
-				else if (colorType == PngColorType.a)
+				else if (colorType == PngColorType.Grayscale)
 				{
 					result = 1;
 				}
@@ -141,7 +141,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return ImageFormatKind.d;
+				return ImageFormatKind.Png;
 			}
 		}
 		public PngImageFormat(PngColorFormat pngColorFormat)

@@ -34,7 +34,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
-        internal override PngColorType _Deleted
+        internal override PngColorType ColorType
         {
             get
             {

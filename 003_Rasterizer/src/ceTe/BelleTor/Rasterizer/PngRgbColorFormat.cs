@@ -9,7 +9,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return PngColorType.e;
+				return PngColorType.Rgb;
 			}
 		}
 	}

@@ -2,7 +2,7 @@ namespace ceTe.BelleTor.Rasterizer
 {
     public class TiffGrayscaleColorFormat : TiffColorFormat
     {
-        internal override TiffColorType _Deleted
+        internal override TiffColorType ColorType
         {
             get
             {

@@ -28,7 +28,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return ImageFormatKind.b;
+				return ImageFormatKind.Tiff;
 			}
 		}
 		/// <summary>

@@ -47,7 +47,7 @@ namespace ceTe.BelleTor.Rasterizer
             }
         }
 
-        internal override TiffColorType _Deleted
+        internal override TiffColorType ColorType
         {
             get
             {

@@ -58,7 +58,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return TiffColorType.a;
+				return TiffColorType.Monochrome;
 			}
 		}
 

@@ -6,7 +6,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				return TiffColorType.e;
+				return TiffColorType.Rgb;
 			}
 		}
 	}

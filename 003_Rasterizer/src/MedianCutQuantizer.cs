@@ -34,20 +34,20 @@ internal partial class MedianCutQuantizer
 		ColorBox upperBox = default(ColorBox);
 		ColorBox[] array = new ColorBox[maxColors];
 		this.colors = new int[this.histogramSize];
-		// colors collects the nonzero indices in ascending order, and box.j accumulates the total
-		// pixel count.
+		// colors collects the nonzero indices in ascending order, and box.PixelCount accumulates
+		// the total pixel count.
 		for (int index = 0; index <= this.histogramSize - 1; index++)
 		{
 			if (this.histogram[index] != 0)
 			{
 				this.colors[usedColors] = index;
 				usedColors++;
-				box.j = this.histogram[index] + box.j;
+				box.PixelCount = this.histogram[index] + box.PixelCount;
 			}
 		}
-		box.a = 0;
-		box.b = usedColors - 1;
-		box.c = 0;
+		box.Start = 0;
+		box.End = usedColors - 1;
+		box.Level = 0;
 		box = this.ShrinkBox(box);
 		array[0] = box;
 		int boxCount = 1;
@@ -57,13 +57,14 @@ internal partial class MedianCutQuantizer
 			{
 				int minLevel = 255;
 				int selected = -1;
-				// The box with the lowest depth c is split first, so shallow boxes are split
-				// before deeper ones. A box whose a equals b holds a single entry and is skipped.
+				// The box with the lowest Level is split first, so shallow boxes are split
+				// before deeper ones. A box whose Start equals End holds a single entry and is
+				// skipped.
 				for (int candidate = 0; candidate < boxCount; candidate++)
 				{
-					if (array[candidate].a != array[candidate].b)
+					if (array[candidate].Start != array[candidate].End)
 					{
-						int level = array[candidate].c;
+						int level = array[candidate].Level;
 						if (level < minLevel)
 						{
 							minLevel = level;
@@ -78,9 +79,9 @@ internal partial class MedianCutQuantizer
 				box = array[selected];
 				// Channel ranges are computed as bytes. The largest range picks the axis, and
 				// because later checks win, ties go to the higher axis.
-				byte firstRange = (byte)(box.e - box.d);
-				byte secondRange = (byte)(box.g - box.f);
-				byte thirdRange = (byte)(box.i - box.h);
+				byte firstRange = (byte)(box.MaxRed - box.MinRed);
+				byte secondRange = (byte)(box.MaxGreen - box.MinGreen);
+				byte thirdRange = (byte)(box.MaxBlue - box.MinBlue);
 				if (firstRange >= secondRange && firstRange >= thirdRange)
 				{
 					axis = 0;
@@ -93,8 +94,8 @@ internal partial class MedianCutQuantizer
 				{
 					axis = 2;
 				}
-				int end = box.b;
-				int start = box.a;
+				int end = box.End;
+				int start = box.Start;
 				// Rotating moves the chosen channel into bits 16 to 23, so a plain integer sort
 				// orders by that channel first. Axis 2 needs no rotation. Example for axis 0:
 				// 0x123456 becomes 0x561234 and rotates back to 0x123456.
@@ -109,7 +110,7 @@ internal partial class MedianCutQuantizer
 				int last = end - 1;
 				if (split <= last)
 				{
-					int half = box.j / 2;
+					int half = box.PixelCount / 2;
 					while (sum < half)
 					{
 						sum += this.histogram[this.colors[split]];
@@ -121,24 +122,24 @@ internal partial class MedianCutQuantizer
 					}
 				}
 				lowerBox = box;
-				lowerBox.b = split - 1;
-				lowerBox.j = sum;
-				// Both halves get depth c+1 and have their channel ranges recomputed.
-				int nextLevel = box.c + 1;
-				lowerBox.c = nextLevel;
+				lowerBox.End = split - 1;
+				lowerBox.PixelCount = sum;
+				// Both halves get Level + 1 and have their channel ranges recomputed.
+				int nextLevel = box.Level + 1;
+				lowerBox.Level = nextLevel;
 				lowerBox = this.ShrinkBox(lowerBox);
 				array[selected] = lowerBox;
 				upperBox = box;
-				upperBox.a = split;
-				upperBox.j = box.j - sum;
-				upperBox.c = nextLevel;
+				upperBox.Start = split;
+				upperBox.PixelCount = box.PixelCount - sum;
+				upperBox.Level = nextLevel;
 				upperBox = this.ShrinkBox(upperBox);
 				array[boxCount] = upperBox;
 				boxCount++;
 			}
 			while (boxCount < maxColors);
 		}
-		return this.a(this.histogram, boxCount, array);
+		return this.BuildPalette(this.histogram, boxCount, array);
 	}
 
 	private int LowByte(int value)
@@ -158,18 +159,19 @@ internal partial class MedianCutQuantizer
 
 	/// <summary>
 	/// Each channel's bounds are reset to an empty range (min 255, max 0) before they are widened
-	/// over the box's entries. d/e bound the low byte, f/g the middle byte and h/i the high byte.
+	/// over the box's entries. MinRed/MaxRed bound the low byte, MinGreen/MaxGreen the middle byte
+	/// and MinBlue/MaxBlue the high byte.
 	/// </summary>
 	private ColorBox ShrinkBox(ColorBox box)
 	{
-		box.d = 255;
-		box.e = 0;
-		box.f = 255;
-		box.g = 0;
-		box.h = 255;
-		box.i = 0;
-		int index = box.a;
-		if (index <= box.b)
+		box.MinRed = 255;
+		box.MaxRed = 0;
+		box.MinGreen = 255;
+		box.MaxGreen = 0;
+		box.MinBlue = 255;
+		box.MaxBlue = 0;
+		int index = box.Start;
+		if (index <= box.End)
 		{
 			int[] values = this.colors;
 			do
@@ -178,33 +180,33 @@ internal partial class MedianCutQuantizer
 				byte low = (byte)color;
 				byte middle = (byte)(color >> 8);
 				byte high = (byte)(color >> 16);
-				if (low > box.e)
+				if (low > box.MaxRed)
 				{
-					box.e = low;
+					box.MaxRed = low;
 				}
-				if (low < box.d)
+				if (low < box.MinRed)
 				{
-					box.d = low;
+					box.MinRed = low;
 				}
-				if (middle > box.g)
+				if (middle > box.MaxGreen)
 				{
-					box.g = middle;
+					box.MaxGreen = middle;
 				}
-				if (middle < box.f)
+				if (middle < box.MinGreen)
 				{
-					box.f = middle;
+					box.MinGreen = middle;
 				}
-				if (high > box.i)
+				if (high > box.MaxBlue)
 				{
-					box.i = high;
+					box.MaxBlue = high;
 				}
-				if (high < box.h)
+				if (high < box.MinBlue)
 				{
-					box.h = high;
+					box.MinBlue = high;
 				}
 				index++;
 			}
-			while (index <= box.b);
+			while (index <= box.End);
 		}
 		return box;
 	}

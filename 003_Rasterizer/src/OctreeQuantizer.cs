@@ -9,13 +9,13 @@ internal class OctreeQuantizer
 
 	internal int leafCount;
 
-	internal OctreeNode[] children;
+	internal OctreeNode[] nodesByLevel;
 
 	internal int maxDepth;
 
-	internal OctreeNode reducibleNode;
+	internal OctreeNode cachedNode;
 
-	internal Color fillColor;
+	internal Color lastColor;
 
 	internal int LeafCount
 	{
@@ -29,11 +29,11 @@ internal class OctreeQuantizer
 		}
 	}
 
-	internal OctreeNode[] Children
+	internal OctreeNode[] NodesByLevel
 	{
 		get
 		{
-			return this.children;
+			return this.nodesByLevel;
 		}
 	}
 
@@ -41,22 +41,22 @@ internal class OctreeQuantizer
 	{
 		this.maxDepth = maxDepth;
 		this.leafCount = 0;
-		this.children = new OctreeNode[9];
+		this.nodesByLevel = new OctreeNode[9];
 		this.root = new OctreeNode(0, maxDepth, this);
-		// FromArgb with three arguments gives full alpha, so the default fill is opaque black.
+		// FromArgb with three arguments gives full alpha, so lastColor starts as opaque black.
 		Color color = Color.FromArgb(0, 0, 0);
-		this.fillColor = color;
-		this.reducibleNode = null;
+		this.lastColor = color;
+		this.cachedNode = null;
 	}
 
-	internal void SetReducibleNode(OctreeNode node)
+	internal void SetCachedNode(OctreeNode node)
 	{
-		this.reducibleNode = node;
+		this.cachedNode = node;
 	}
 
 	internal unsafe int FindColorIndex(byte* pixel)
 	{
-		return this.root.a(pixel, 0);
+		return this.root.FindPaletteIndex(pixel, 0);
 	}
 
 	/// <summary>

@@ -13,7 +13,7 @@ internal abstract class PixelProcessor
 
 	protected abstract unsafe byte ReadPixel(byte* pixel);
 
-	protected virtual unsafe void ProcessScanline(byte* pixel)
+	protected virtual unsafe void ProcessPixel(byte* pixel)
 	{
 	}
 

@@ -1,34 +1,34 @@
-internal class RgbColorCache : DecoderState
+internal class RgbColorCache : ColorCacheBase
 {
     internal byte[,,] Cache;
 
-    internal override void InitializeCache()
+    internal override void Initialize()
     {
         checked
         {
             this.Cache = new byte[256, 256, 256];
-            int num = 0;
-            int num2;
+            int red = 0;
+            int green;
             do
             {
-                num2 = 0;
+                green = 0;
                 do
                 {
-                    int num3 = 0;
+                    int blue = 0;
                     do
                     {
-                        this.Cache[num, num2, num3] = 253;
-                        num3++;
-                    } while (num3 < 256);
-                    num2++;
-                } while (num2 < 256);
-                num++;
-            } while (num < 256);
-            base.InitializeCache();
+                        this.Cache[red, green, blue] = 253;
+                        blue++;
+                    } while (blue < 256);
+                    green++;
+                } while (green < 256);
+                red++;
+            } while (red < 256);
+            base.Initialize();
         }
     }
 
-    internal override int GetCachedValue(byte red, byte green, byte blue)
+    internal override int Map(byte red, byte green, byte blue)
     {
         int result;
         if (this.Cache[red, green, blue] != 253)
@@ -37,17 +37,17 @@ internal class RgbColorCache : DecoderState
         }
         else
         {
-            this.CurrentLevel = 20;
-            byte b = (byte)this.MapColor(red, green, blue);
-            this.Cache[red, green, blue] = b;
-            result = b;
+            this.MissPenalty = 20;
+            byte index = (byte)this.MapColor(red, green, blue);
+            this.Cache[red, green, blue] = index;
+            result = index;
         }
         return result;
     }
 
-    internal override void ClearBuffers()
+    internal override void Release()
     {
         this.Cache = null;
-        base.ClearBuffers();
+        base.Release();
     }
 }

@@ -1,17 +1,17 @@
 internal class WebPaletteMapper : ColorMapper
 {
-    internal override void Reset()
+    internal override void Initialize()
     {
     }
 
-    internal override int MapToIndex(byte y, byte m, byte k)
+    internal override int Map(byte red, byte green, byte blue)
     {
-        return (k < 26 ? 5 : (k < 77 ? 4 : (k < 128 ? 3 : k < 179 ? 2 : k < 230 ? 1 : 0)))
-            + (m < 26 ? 30 : (m < 77 ? 24 : (m < 128 ? 18 : m < 179 ? 12 : m < 230 ? 6 : 0)))
-            + (y < 26 ? 180 : (y < 77 ? 144 : (y < 128 ? 108 : y < 179 ? 72 : y < 230 ? 36 : 0)));
+        return (blue < 26 ? 5 : (blue < 77 ? 4 : (blue < 128 ? 3 : blue < 179 ? 2 : blue < 230 ? 1 : 0)))
+            + (green < 26 ? 30 : (green < 77 ? 24 : (green < 128 ? 18 : green < 179 ? 12 : green < 230 ? 6 : 0)))
+            + (red < 26 ? 180 : (red < 77 ? 144 : (red < 128 ? 108 : red < 179 ? 72 : red < 230 ? 36 : 0)));
     }
 
-    internal override void Finish()
+    internal override void Release()
     {
     }
 }

@@ -59,14 +59,14 @@ namespace ceTe.BelleTor.Rasterizer
 			this.pages = null;
 			if (this.document != null)
 			{
-				Module1.j(this.stream);
-				Module1.k(this.document);
+				Module1.ReleaseStream(this.stream);
+				Module1.CloseDocument(this.document);
 				this.document = null;
 			}
 			byte* ptr = this.buffer;
 			if (ptr != null)
 			{
-				Module1.l((void*)ptr);
+				Module1.FreeBuffer((void*)ptr);
 				this.buffer = null;
 			}
 		}
@@ -106,13 +106,13 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			// The first call passes no buffer and a zero size. Its result is then used as the byte
 			// count to allocate.
-			int count = (int)Module1.a(this.document, key, 0L, 0u);
-			void* ptr = Module1.a((ulong)count);
-			Module1.a(this.document, key, ptr, (uint)count);
+			int count = (int)Module1.GetMetaText(this.document, key, 0L, 0u);
+			void* ptr = Module1.GlobalAlloc((ulong)count);
+			Module1.GetMetaText(this.document, key, ptr, (uint)count);
 			// The filled buffer is read as a null-terminated UTF-16 string. The native buffer is
 			// freed after the string has been copied.
 			string result = Marshal.PtrToStringUni((IntPtr)ptr);
-			Module1.i(ptr);
+			Module1.GlobalFree(ptr);
 			return result;
 		}
 

@@ -16,7 +16,7 @@ namespace ceTe.BelleTor.Rasterizer
 				bool flag = !this.height.HasValue;
 				if (flag)
 				{
-					this.height = Module1.f(this.PageHandle);
+					this.height = Module1.GetPageHeight(this.PageHandle);
 				}
 				return this.height.Value;
 			}
@@ -29,7 +29,7 @@ namespace ceTe.BelleTor.Rasterizer
 				bool flag = !this.width.HasValue;
 				if (flag)
 				{
-					this.width = Module1.g(this.PageHandle);
+					this.width = Module1.GetPageWidth(this.PageHandle);
 				}
 				return this.width.Value;
 			}
@@ -40,7 +40,7 @@ namespace ceTe.BelleTor.Rasterizer
 			void* handle = this.pageHandle;
 			if (handle != null)
 			{
-				Module1.e(handle);
+				Module1.UnloadPage(handle);
 				this.pageHandle = null;
 			}
 		}
@@ -50,7 +50,7 @@ namespace ceTe.BelleTor.Rasterizer
 			void* handle = this.pageHandle;
 			if (handle != null)
 			{
-				Module1.e(handle);
+				Module1.UnloadPage(handle);
 				this.pageHandle = null;
 			}
 		}
@@ -70,7 +70,7 @@ namespace ceTe.BelleTor.Rasterizer
 				bool flag = this.pageHandle == null;
 				if (flag)
 				{
-					void* ptr = Module1.b(this.documentHandle, this.pageIndex);
+					void* ptr = Module1.LoadPage(this.documentHandle, this.pageIndex);
 					void* ptr2 = this.pageHandle = ptr;
 					bool flag2 = ptr2 == null;
 					if (flag2)

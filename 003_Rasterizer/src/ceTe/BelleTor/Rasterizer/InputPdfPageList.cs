@@ -85,7 +85,7 @@ namespace ceTe.BelleTor.Rasterizer
 		internal unsafe InputPdfPageList(InputPdf document)
 		{
 			this.document = document;
-			this.pages = new InputPdfPage[Module1.d(document.DocumentHandle)];
+			this.pages = new InputPdfPage[Module1.GetPageCount(document.DocumentHandle)];
 		}
 
 		/// <summary>

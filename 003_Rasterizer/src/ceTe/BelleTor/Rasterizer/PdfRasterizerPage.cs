@@ -5,7 +5,7 @@ namespace ceTe.BelleTor.Rasterizer
     public partial class PdfRasterizerPage : IDisposable
     {
         private InputPdf inputPdf;
-        private int deleted;
+        private int pageIndex;
 
         public Byte[] Draw(ImageFormat imageFormat, ImageSize imageSize)
         {
@@ -48,7 +48,7 @@ namespace ceTe.BelleTor.Rasterizer
             System.Drawing.Imaging.ColorPalette grayscalePalette = bitmap.Palette;
 
             for (int index = 0; index < grayscalePalette.Entries.Length; index++)
-                grayscalePalette.Entries[index] = PaletteTable._Deleted[index];
+                grayscalePalette.Entries[index] = PaletteTable.GrayPalette[index];
             // now set it back
             bitmap.Palette = grayscalePalette;
         }
@@ -119,16 +119,16 @@ namespace ceTe.BelleTor.Rasterizer
         }
         #endregion
 
-        internal PdfRasterizerPage(InputPdf document, int deleted)
+        internal PdfRasterizerPage(InputPdf document, int pageIndex)
         {
             this.inputPdf = document;
-            this.deleted = deleted;
+            this.pageIndex = pageIndex;
         }
-        internal int _Deleted
+        internal int PageIndex
         {
             get
             {
-                return this.deleted;
+                return this.pageIndex;
             }
         }
 

@@ -5,15 +5,15 @@ namespace ceTe.BelleTor.Rasterizer
 {
     public class PdfRasterizerPageList : IDisposable
     {
-        private List<PdfRasterizerPage> inputPdfPageList;
+        private List<PdfRasterizerPage> pageList;
 
         public PdfRasterizerPage this[int index]
         {
             get
             {
-                if (index < this.inputPdfPageList.Count)
+                if (index < this.pageList.Count)
                 {
-                    return (PdfRasterizerPage)this.inputPdfPageList[index];
+                    return (PdfRasterizerPage)this.pageList[index];
                 }
                 else
                 {
@@ -26,7 +26,7 @@ namespace ceTe.BelleTor.Rasterizer
         {
             get
             {
-                return this.inputPdfPageList.Count;
+                return this.pageList.Count;
             }
         }
 
@@ -37,14 +37,14 @@ namespace ceTe.BelleTor.Rasterizer
 
         void DisposeUnmanagedResources()
         {
-            if (this.inputPdfPageList != null)
+            if (this.pageList != null)
             {
-                for (int index = 0; index < this.inputPdfPageList.Count; index++)
+                for (int index = 0; index < this.pageList.Count; index++)
                 {
-                    this.inputPdfPageList[index] = null;
+                    this.pageList[index] = null;
                 }
             }
-            this.inputPdfPageList = null;
+            this.pageList = null;
         }
 
         #region IDisposable Members
@@ -70,12 +70,12 @@ namespace ceTe.BelleTor.Rasterizer
         
         internal PdfRasterizerPageList()
         {
-            this.inputPdfPageList = new List<PdfRasterizerPage>();
+            this.pageList = new List<PdfRasterizerPage>();
         }
 
         internal void AddPage(PdfRasterizerPage page)
         {
-            this.inputPdfPageList.Add(page);
+            this.pageList.Add(page);
         }
     }
 }

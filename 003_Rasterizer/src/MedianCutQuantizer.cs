@@ -173,10 +173,9 @@ internal partial class MedianCutQuantizer
 		int index = box.Start;
 		if (index <= box.End)
 		{
-			int[] values = this.colors;
 			do
 			{
-				int color = values[index];
+				int color = this.colors[index];
 				byte low = (byte)color;
 				byte middle = (byte)(color >> 8);
 				byte high = (byte)(color >> 16);

@@ -44,8 +44,7 @@ internal class OctreeQuantizer
 		this.nodesByLevel = new OctreeNode[9];
 		this.root = new OctreeNode(0, maxDepth, this);
 		// FromArgb with three arguments gives full alpha, so lastColor starts as opaque black.
-		Color color = Color.FromArgb(0, 0, 0);
-		this.lastColor = color;
+		this.lastColor = Color.FromArgb(0, 0, 0);
 		this.cachedNode = null;
 	}
 
@@ -129,15 +128,14 @@ internal class OctreeNode
 		int merged = 0;
 		for (int i = 0; i < 8; i++)
 		{
-			OctreeNode[] nodes = this.children;
-			if (null != nodes[i])
+			if (null != this.children[i])
 			{
-				this.redSum += nodes[i].redSum;
-				this.greenSum += nodes[i].greenSum;
-				this.blueSum += nodes[i].blueSum;
-				this.pixelCount += nodes[i].pixelCount;
+				this.redSum += this.children[i].redSum;
+				this.greenSum += this.children[i].greenSum;
+				this.blueSum += this.children[i].blueSum;
+				this.pixelCount += this.children[i].pixelCount;
 				merged++;
-				nodes[i] = null;
+				this.children[i] = null;
 			}
 		}
 		this.isLeaf = true;
@@ -161,10 +159,9 @@ internal class OctreeNode
 		}
 		for (int i = 0; i < 8; i++)
 		{
-			OctreeNode[] nodes = this.children;
-			if (null != nodes[i])
+			if (null != this.children[i])
 			{
-				nodes[i].BuildPalette(palette, ref index);
+				this.children[i].BuildPalette(palette, ref index);
 			}
 		}
 	}

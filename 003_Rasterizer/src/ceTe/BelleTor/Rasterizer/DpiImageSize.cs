@@ -37,9 +37,9 @@ namespace ceTe.BelleTor.Rasterizer
 
 		internal override PixelSize ComputePixelSize(InputPdfPage page)
 		{
-			double num = page.Width * (double)this.horizontalDpi;
-			double num2 = page.Height * (double)this.verticalDpi;
-			return new PixelSize((int)(num / 72.0 + 0.5), (int)(num2 / 72.0 + 0.5));
+			double scaledWidth = page.Width * this.horizontalDpi;
+			double scaledHeight = page.Height * this.verticalDpi;
+			return new PixelSize((int)(scaledWidth / 72.0 + 0.5), (int)(scaledHeight / 72.0 + 0.5));
 		}
 
 		private float horizontalDpi;

@@ -81,19 +81,17 @@ namespace ceTe.BelleTor.Rasterizer
 
 		internal override PixelSize ComputePixelSize(InputPdfPage page)
 		{
-			float num = this.width;
-			float num2 = this.horizontalDpi * num;
-			float num3 = this.height;
-			float num4 = this.verticalDpi * num3;
+			float scaledWidth = this.horizontalDpi * this.width;
+			float scaledHeight = this.verticalDpi * this.height;
 			switch (this.unitType)
 			{
 			case UnitType.Millimeter:
-				return new PixelSize((int)((double)num2 / 25.399999618530273 + 0.5), (int)((double)num4 / 25.399999618530273 + 0.5));
+				return new PixelSize((int)(scaledWidth / 25.399999618530273 + 0.5), (int)(scaledHeight / 25.399999618530273 + 0.5));
 			case UnitType.Inch:
-				return new PixelSize((int)(num2 + 0.5), (int)(num4 + 0.5));
+				return new PixelSize((int)(scaledWidth + 0.5), (int)(scaledHeight + 0.5));
 			case UnitType.Point:
 			default:
-				return new PixelSize((int)((double)num2 / 72.0 + 0.5), (int)((double)num4 / 72.0 + 0.5));
+				return new PixelSize((int)(scaledWidth / 72.0 + 0.5), (int)(scaledHeight / 72.0 + 0.5));
 			}
 		}
 

@@ -63,10 +63,9 @@ namespace ceTe.BelleTor.Rasterizer
 				Module1.CloseDocument(this.document);
 				this.document = null;
 			}
-			byte* ptr = this.buffer;
-			if (ptr != null)
+			if (this.buffer != null)
 			{
-				Module1.FreeBuffer((void*)ptr);
+				Module1.FreeBuffer(this.buffer);
 				this.buffer = null;
 			}
 		}

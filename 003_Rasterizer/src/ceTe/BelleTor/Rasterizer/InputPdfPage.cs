@@ -13,8 +13,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				bool flag = !this.height.HasValue;
-				if (flag)
+				if (!this.height.HasValue)
 				{
 					this.height = Module1.GetPageHeight(this.PageHandle);
 				}
@@ -26,8 +25,7 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				bool flag = !this.width.HasValue;
-				if (flag)
+				if (!this.width.HasValue)
 				{
 					this.width = Module1.GetPageWidth(this.PageHandle);
 				}
@@ -37,20 +35,18 @@ namespace ceTe.BelleTor.Rasterizer
 
 		private unsafe void ReleaseOnDispose()
 		{
-			void* handle = this.pageHandle;
-			if (handle != null)
+			if (this.pageHandle != null)
 			{
-				Module1.UnloadPage(handle);
+				Module1.UnloadPage(this.pageHandle);
 				this.pageHandle = null;
 			}
 		}
 
 		private unsafe void ReleaseOnFinalize()
 		{
-			void* handle = this.pageHandle;
-			if (handle != null)
+			if (this.pageHandle != null)
 			{
-				Module1.UnloadPage(handle);
+				Module1.UnloadPage(this.pageHandle);
 				this.pageHandle = null;
 			}
 		}
@@ -62,18 +58,14 @@ namespace ceTe.BelleTor.Rasterizer
 			this.pageIndex = pageIndex;
 		}
 
-		unsafe
-		internal void* PageHandle
+		internal unsafe void* PageHandle
 		{
 			get
 			{
-				bool flag = this.pageHandle == null;
-				if (flag)
+				if (this.pageHandle == null)
 				{
-					void* ptr = Module1.LoadPage(this.documentHandle, this.pageIndex);
-					void* ptr2 = this.pageHandle = ptr;
-					bool flag2 = ptr2 == null;
-					if (flag2)
+					this.pageHandle = Module1.LoadPage(this.documentHandle, this.pageIndex);
+					if (this.pageHandle == null)
 					{
 						throw new PdfRasterizerException("Unable to open the PDF file");
 					}
@@ -87,8 +79,7 @@ namespace ceTe.BelleTor.Rasterizer
 		
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag = disposing;
-			if (flag)
+			if (disposing)
 			{
 				this.ReleaseOnDispose();
 			}

@@ -26,11 +26,10 @@ namespace ceTe.BelleTor.Rasterizer
 		{
 			get
 			{
-				InputPdfPage[] array = this.pages;
 				InputPdfPage result;
-				if (index < array.Length && index >= 0)
+				if (index < this.pages.Length && index >= 0)
 				{
-					if (array[index] == null)
+					if (this.pages[index] == null)
 					{
 						this.pages[index] = new InputPdfPage(this.document.DocumentHandle, index);
 					}
@@ -55,11 +54,10 @@ namespace ceTe.BelleTor.Rasterizer
 		/// </summary>
 		private void ReleasePages()
 		{
-			InputPdfPage[] array = this.pages;
-			if (array != null)
+			if (this.pages != null)
 			{
 				int index = 0;
-				if (0 < array.Length)
+				if (0 < this.pages.Length)
 				{
 					do
 					{

@@ -85,9 +85,8 @@ namespace ceTe.BelleTor.Rasterizer
 		internal override EncoderParameters GetEncoderParameters()
 		{
 			EncoderParameters encoderParameters = new EncoderParameters(1);
-			int quality = this.quality;
 			// The quality level goes to the GDI+ JPEG encoder as a long.
-			encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+			encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, this.quality);
 			return encoderParameters;
 		}
 	}

@@ -91,30 +91,28 @@ namespace ceTe.BelleTor.Rasterizer
 		internal override PixelSize ComputePixelSize(InputPdfPage page)
 		{
 			float width;
-			float height = (float)(page.Height / page.Width * (double)this.maxWidth);
-			float limit = this.maxHeight;
-			if (height <= limit)
+			float height = (float)(page.Height / page.Width * this.maxWidth);
+			if (height <= this.maxHeight)
 			{
 				width = this.maxWidth;
 			}
 			else
 			{
 				height = this.maxHeight;
-				width = (float)(page.Width / page.Height * (double)this.maxHeight);
+				width = (float)(page.Width / page.Height * this.maxHeight);
 			}
-			UnitType unit = this.unitType;
 			PixelSize result;
-			if (unit == UnitType.Millimeter)
+			if (this.unitType == UnitType.Millimeter)
 			{
 				// Millimetres are converted at 25.4 per inch. The constant is the float value of
 				// 25.4 widened to double.
 				result = new PixelSize((int)(this.horizontalDpi / 25.399999618530273 * width + 0.5), (int)(this.verticalDpi / 25.399999618530273 * height + 0.5));
 			}
-			else if (unit == UnitType.Inch)
+			else if (this.unitType == UnitType.Inch)
 			{
 				result = new PixelSize((int)((double)this.horizontalDpi * (double)width + 0.5), (int)((double)this.verticalDpi * (double)height + 0.5));
 			}
-			else if (unit != UnitType.Point)
+			else if (this.unitType != UnitType.Point)
 			{
 				result = new PixelSize((int)(this.horizontalDpi / 72d * width + 0.5), (int)(this.verticalDpi / 72d * height + 0.5));
 			}

@@ -44,8 +44,8 @@ namespace ceTe.BelleTor.Rasterizer
 				}
 				while (pageIndex < endIndex);
 			}
-			ArrayList list = this.documents = new ArrayList();
-			list.Add(inputPdf);
+			this.documents = new ArrayList();
+			this.documents.Add(inputPdf);
 		}
 
 		/// <summary>
@@ -83,8 +83,8 @@ namespace ceTe.BelleTor.Rasterizer
 				}
 				while (pageIndex < inputPdf.Pages.Count);
 			}
-			ArrayList list = this.documents = new ArrayList();
-			list.Add(inputPdf);
+			this.documents = new ArrayList();
+			this.documents.Add(inputPdf);
 		}
 	}
 }

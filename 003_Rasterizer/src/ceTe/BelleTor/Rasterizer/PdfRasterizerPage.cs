@@ -13,7 +13,7 @@ namespace ceTe.BelleTor.Rasterizer
             this.Draw(ms, imageFormat, imageSize);
             Byte[] buffer = new Byte[ms.Length];
             ms.Seek(0, System.IO.SeekOrigin.Begin);
-            int returnValue = ms.Read(buffer, 0, buffer.Length);
+            ms.Read(buffer, 0, buffer.Length);
             ms.Close();
             return buffer;
         }
@@ -37,8 +37,7 @@ namespace ceTe.BelleTor.Rasterizer
                 case BitmapColorFormat.RgbA:
                     return this.DrawToDataSource(System.Drawing.Imaging.PixelFormat.Format32bppArgb, 4, imageSize, antiAliasing);
 
-                default // BitmapColorFormat.Rgb
-                    :
+                default: // BitmapColorFormat.Rgb
                     return this.DrawToDataSource(System.Drawing.Imaging.PixelFormat.Format24bppRgb, 2, imageSize, antiAliasing);
             }
         }
@@ -94,7 +93,7 @@ namespace ceTe.BelleTor.Rasterizer
             {
                 returnValue.UnlockBits(destData);
                 sourceBitmap.UnlockBits(sourceData);
-                if (sourceBitmap != null) ((IDisposable)sourceBitmap).Dispose();
+                if (sourceBitmap != null) sourceBitmap.Dispose();
             }
             return returnValue;
         }

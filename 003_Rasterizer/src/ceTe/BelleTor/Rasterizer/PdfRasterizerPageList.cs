@@ -13,7 +13,7 @@ namespace ceTe.BelleTor.Rasterizer
             {
                 if (index < this.pageList.Count)
                 {
-                    return (PdfRasterizerPage)this.pageList[index];
+                    return this.pageList[index];
                 }
                 else
                 {

@@ -77,8 +77,8 @@ namespace ceTe.BelleTor.Rasterizer
 
         internal override PixelSize ComputePixelSize(InputPdfPage page)
         {
-            float scaledWidth = (float)((double)page.Width * this.horizontalDpi * this.horizontalPercentage / 100.0);
-            float scaledHeight = (float)((double)page.Height * this.verticalDpi * this.verticalPercentage / 100.0);
+            float scaledWidth = (float)(page.Width * this.horizontalDpi * this.horizontalPercentage / 100.0);
+            float scaledHeight = (float)(page.Height * this.verticalDpi * this.verticalPercentage / 100.0);
             return new PixelSize((int)(scaledWidth / 72.0 + 0.5), (int)(scaledHeight / 72.0 + 0.5));
         }
     }

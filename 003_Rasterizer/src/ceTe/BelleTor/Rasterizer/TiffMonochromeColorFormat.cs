@@ -69,13 +69,12 @@ namespace ceTe.BelleTor.Rasterizer
 				// Any compression value other than the two named members maps to CCITT Group 3. So
 				// even an enum value cast from an arbitrary int still gives a GDI+ compression
 				// value.
-				TiffMonochromeCompressionType compression = this.compressionType;
 				EncoderValue result;
-				if (compression == TiffMonochromeCompressionType.CcitGroup4)
+				if (this.compressionType == TiffMonochromeCompressionType.CcitGroup4)
 				{
 					result = EncoderValue.CompressionCCITT4;
 				}
-				else if (compression == TiffMonochromeCompressionType.CcitGroup3)
+				else if (this.compressionType == TiffMonochromeCompressionType.CcitGroup3)
 				{
 					result = EncoderValue.CompressionCCITT3;
 				}

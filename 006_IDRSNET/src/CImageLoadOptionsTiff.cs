@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+namespace IDRSNET {
+public partial class CImageLoadOptionsTiff : CImageLoadOptions
+{
+    public unsafe uint PageIndex
+    {
+        get
+        {
+            uint pageIndex;
+            try
+            {
+                pageIndex = Module1.fgt((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
+            }
+            finally
+            {
+                GC.KeepAlive(this);
+            }
+            return pageIndex;
+        }
+        set
+        {
+            Module1.fgu((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
+            GC.KeepAlive(this);
+        }
+    }
+}
+}

@@ -1,4 +1,4 @@
-// The teardown halves of the wrapper classes: each releases the class's own native object once.
+// The teardown of the wrapper classes: each releases the class's own native object once.
 internal unsafe partial class Module1
 {
     // Deletes a wrapper's native object if it still has one, and forgets it.

@@ -23,13 +23,6 @@ namespace IDRSNET
         }
     }
 
-    public partial class IPageElementListEnumerator<T>
-    {
-        private int m_iCurrentIndex;
-        private IObjPtrAccessor<T> m_objAccessor;
-        private T m_objCurrent;
-    }
-
     public partial class CBarcodeResult
     {
         public unsafe CBarcodeResult()
@@ -121,19 +114,6 @@ namespace IDRSNET
         public unsafe CImagePluginCapability()
         {
             m_pImagePluginCapability = Module1.Create<IDRS.CImagePluginCapability>();
-        }
-    }
-
-    public partial class CImagePluginManager
-    {
-        private unsafe void FreeOneImagePluginMemory(uint uiIndex)
-        {
-            CImagePluginHelper* pHelper = (CImagePluginHelper*)m_lImagePluginHelpers[(int)uiIndex];
-            if (pHelper != null)
-            {
-                Module1.FreeImagePluginHandle(&pHelper->plugin);
-                Marshal.FreeHGlobal((IntPtr)pHelper);
-            }
         }
     }
 

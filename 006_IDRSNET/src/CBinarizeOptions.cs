@@ -15,13 +15,13 @@ namespace IDRSNET
         // Destructor
         private void Destroy()
         {
-            igx();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            igx();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

@@ -11,7 +11,7 @@ namespace IDRSNET {
 
         private void Destroy()
         {
-            huw();
+            ReleaseUnmanaged();
         }
 
         protected CImageCompressionParameters() {
@@ -20,7 +20,7 @@ namespace IDRSNET {
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            huw();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

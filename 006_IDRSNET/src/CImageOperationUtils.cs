@@ -10,12 +10,12 @@ namespace IDRSNET {
         internal unsafe IDRS.CImageOperationUtils* m_pUnmanagedObject;
 
         private void Destroy() {
-            hvm();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
-            hvm();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

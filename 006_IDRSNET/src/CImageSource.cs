@@ -15,13 +15,13 @@ namespace IDRSNET {
         internal unsafe IDRS.CImageSource* m_pUnmanagedObject;
 
         private void Destroy() {
-            hww();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            hww();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

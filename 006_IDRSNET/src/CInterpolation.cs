@@ -10,13 +10,13 @@ namespace IDRSNET {
         internal unsafe IDRS.CInterpolation* m_pUnmanagedObject;
 
         private void Destroy() {
-            hxf();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            hxf();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

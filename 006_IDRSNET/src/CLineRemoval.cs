@@ -9,13 +9,13 @@ namespace IDRSNET {
         internal unsafe IDRS.CLineRemoval* m_pUnmanagedObject;
 
         private void Destroy() {
-            hye();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            hye();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

@@ -10,13 +10,13 @@ namespace IDRSNET {
         internal unsafe IDRS.CMemoryPageSet* m_pMemoryPageSet;
 
         private void Destroy() {
-            hyu();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            hyu();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

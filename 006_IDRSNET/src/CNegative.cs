@@ -10,13 +10,13 @@ namespace IDRSNET {
         internal unsafe IDRS.CNegative* m_pUnmanagedObject;
 
         private void Destroy() {
-            hzl();
+            ReleaseUnmanaged();
         }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            hzl();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

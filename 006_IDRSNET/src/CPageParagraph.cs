@@ -12,13 +12,13 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            ifg();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            ifg();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

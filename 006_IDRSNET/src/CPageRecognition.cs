@@ -201,13 +201,13 @@ namespace IDRSNET
         // Destruct CPageRecognition - procedure
         private void Destroy()
         {
-            igv();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            igv();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

@@ -18,13 +18,13 @@ namespace IDRSNET
         // Destruct CPageResults - procedure
         private void Destroy()
         {
-            ihh();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            ihh();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

@@ -12,7 +12,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            ifc();
+            ReleaseUnmanaged();
         }
 
         internal unsafe IDRS.CPageStyleParagraph* GetUnmanagedObject()
@@ -23,7 +23,7 @@ namespace IDRSNET
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            ifc();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

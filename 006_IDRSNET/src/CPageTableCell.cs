@@ -12,13 +12,13 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            iko();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            iko();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

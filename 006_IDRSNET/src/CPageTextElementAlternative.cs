@@ -12,13 +12,13 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            ilg();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            ilg();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()
@@ -38,7 +38,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            ili();
+            ReleaseUnmanaged();
         }
 
         /// 
@@ -94,7 +94,7 @@ namespace IDRSNET
         {
             try
             {
-                ili();
+                ReleaseUnmanaged();
             }
             finally
             {

@@ -12,7 +12,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            iey();
+            ReleaseUnmanaged();
         }
 
         internal unsafe IDRS.CPageTextLine* GetUnmanagedObject()
@@ -23,7 +23,7 @@ namespace IDRSNET
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            iey();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

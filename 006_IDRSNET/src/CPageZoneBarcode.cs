@@ -12,7 +12,7 @@ namespace IDRSNET
 
         private void Destroy()
         {
-            imr();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -20,7 +20,7 @@ namespace IDRSNET
         {
             try
             {
-                imr();
+                ReleaseUnmanaged();
             }
             finally
             {

@@ -7,7 +7,7 @@ namespace IDRSNET
     {
         private void Destroy()
         {
-            inc();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -15,7 +15,7 @@ namespace IDRSNET
         {
             try
             {
-                inc();
+                ReleaseUnmanaged();
             }
             finally
             {

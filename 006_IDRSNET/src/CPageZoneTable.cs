@@ -18,7 +18,7 @@ namespace IDRSNET
         // Destructor of the class CPageZoneTable.
         private void Destroy()
         {
-            inm();
+            ReleaseUnmanaged();
         }
 
         /// <summary>Retrieves / sets the number of columns of the table.</summary>
@@ -74,7 +74,7 @@ namespace IDRSNET
         {
             try
             {
-                inm();
+                ReleaseUnmanaged();
             }
             finally
             {

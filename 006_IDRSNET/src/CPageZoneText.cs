@@ -13,7 +13,7 @@ namespace IDRSNET
         // Destructor of the class CPageZoneText.
         private void Destroy()
         {
-            iny();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -21,7 +21,7 @@ namespace IDRSNET
         {
             try
             {
-                iny();
+                ReleaseUnmanaged();
             }
             finally
             {

@@ -84,13 +84,13 @@ namespace IDRSNET
         // Destructor - procedure
         private void Destroy()
         {
-            ioj();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            ioj();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

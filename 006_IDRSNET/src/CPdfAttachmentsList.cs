@@ -16,13 +16,13 @@ namespace IDRSNET
         // Destructor - procedure
         private void Destroy()
         {
-            iot();
+            ReleaseUnmanaged();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
         {
-            iot();
+            ReleaseUnmanaged();
         }
 
         public void Dispose()

@@ -23,7 +23,7 @@ namespace IDRSNET
             return page == null ? null : new CDocumentOutputPage(page);
         }
 
-        private unsafe void hyu()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pMemoryPageSet);
         }

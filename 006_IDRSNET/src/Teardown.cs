@@ -16,7 +16,7 @@ namespace IDRSNET
 {
     public partial class NativeTextLineHandle
     {
-        private unsafe void iey()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -24,7 +24,7 @@ namespace IDRSNET
 
     public partial class CPageRecognition
     {
-        private unsafe void igv()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -32,14 +32,14 @@ namespace IDRSNET
 
     public partial class CPageTextElementAlternative
     {
-        private unsafe void ili()
+        private unsafe void ReleaseUnmanaged()
         {
         }
     }
 
     public partial class NativeTextElementAlternativeHandle
     {
-        private unsafe void ilg()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -47,7 +47,7 @@ namespace IDRSNET
 
     public partial class NativeTableCellHandle
     {
-        private unsafe void iko()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -55,7 +55,7 @@ namespace IDRSNET
 
     public partial class NativeStyleTableCellHandle
     {
-        private unsafe void ijl()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -63,7 +63,7 @@ namespace IDRSNET
 
     public partial class NativeStyleParagraphHandle
     {
-        private unsafe void ifc()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -71,7 +71,7 @@ namespace IDRSNET
 
     public partial class NativeParagraphsGroupHandle
     {
-        private unsafe void iga()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -79,7 +79,7 @@ namespace IDRSNET
 
     public partial class NativeParagraphHandle
     {
-        private unsafe void ifg()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -87,7 +87,7 @@ namespace IDRSNET
 
     public partial class CImageOptions
     {
-        private unsafe void gfi()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_objImageOptions);
         }
@@ -95,7 +95,7 @@ namespace IDRSNET
 
     public partial class CBarcodeResultSet
     {
-        private unsafe void gfg()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -103,7 +103,7 @@ namespace IDRSNET
 
     public partial class NativeObjectBase
     {
-        private unsafe void gfe()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -183,7 +183,7 @@ namespace IDRSNET
 
     public partial class CPdfAttachmentsList
     {
-        private unsafe void iot()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -191,35 +191,35 @@ namespace IDRSNET
 
     public partial class CPageZoneText
     {
-        private unsafe void iny()
+        private unsafe void ReleaseUnmanaged()
         {
         }
     }
 
     public partial class CPageZoneTable
     {
-        private unsafe void inm()
+        private unsafe void ReleaseUnmanaged()
         {
         }
     }
 
     public partial class CPageZoneGraphic
     {
-        private unsafe void inc()
+        private unsafe void ReleaseUnmanaged()
         {
         }
     }
 
     public partial class CPageZoneBarcode
     {
-        private unsafe void imr()
+        private unsafe void ReleaseUnmanaged()
         {
         }
     }
 
     public partial class CPdfAttachment
     {
-        private unsafe void ioj()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanaged);
             Module1.Release(ref m_pNativeStream);
@@ -252,7 +252,7 @@ namespace IDRSNET
 
     public partial class CPageResults
     {
-        private unsafe void ihh()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -316,7 +316,7 @@ namespace IDRSNET
 
     public partial class CNegative
     {
-        private unsafe void hzl()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -324,7 +324,7 @@ namespace IDRSNET
 
     public partial class CLineRemoval
     {
-        private unsafe void hye()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -332,7 +332,7 @@ namespace IDRSNET
 
     public partial class CInterpolation
     {
-        private unsafe void hxf()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -340,7 +340,7 @@ namespace IDRSNET
 
     public partial class CImageSource
     {
-        private unsafe void hww()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -372,7 +372,7 @@ namespace IDRSNET
 
     public partial class CImageOperationUtils
     {
-        private unsafe void hvm()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -380,7 +380,7 @@ namespace IDRSNET
 
     public partial class CImageCompressionParameters
     {
-        private unsafe void huw()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }
@@ -549,7 +549,7 @@ namespace IDRSNET
 
     public partial class CBinarizeOptions
     {
-        private unsafe void igx()
+        private unsafe void ReleaseUnmanaged()
         {
             Module1.Release(ref m_pUnmanagedObject);
         }

@@ -216,9 +216,9 @@ namespace IDRSNET {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
             if (disposing) {
-                gfe();
+                ReleaseUnmanaged();
             } else {
-                gfe();
+                ReleaseUnmanaged();
             }
         }
         public void Dispose() {
@@ -276,9 +276,9 @@ namespace IDRSNET {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
             if (disposing) {
-                gfg();
+                ReleaseUnmanaged();
             } else {
-                gfg();
+                ReleaseUnmanaged();
             }
         }
         public void Dispose() {
@@ -510,9 +510,9 @@ namespace IDRSNET {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
             if (disposing) {
-                gfi();
+                ReleaseUnmanaged();
             } else {
-                gfi();
+                ReleaseUnmanaged();
             }
         }
         public void Dispose() {

@@ -32,7 +32,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
             bool result;
             try
             {
-                result = Module1.fge((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+                result = Module1.GetKeepAnnotations((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
             }
             finally
             {
@@ -44,7 +44,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         set
         {
             bool trueValue = true;
-            Module1.fgf((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetKeepAnnotations((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -56,7 +56,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
             bool result;
             try
             {
-                result = Module1.fgl((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+                result = Module1.GetAllowIncompleteRendering((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
             }
             finally
             {
@@ -68,7 +68,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         set
         {
             bool trueValue = true;
-            Module1.fgk((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetAllowIncompleteRendering((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -80,7 +80,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
             bool result;
             try
             {
-                result = Module1.fgo((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+                result = Module1.GetLoadTextContent((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
             }
             finally
             {
@@ -92,7 +92,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         set
         {
             bool trueValue = true;
-            Module1.fgn((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetLoadTextContent((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -104,7 +104,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
             bool result;
             try
             {
-                result = Module1.fgq((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
+                result = Module1.GetAllowIncompleteTextLoading((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions) == 1;
             }
             finally
             {
@@ -116,7 +116,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         set
         {
             bool trueValue = true;
-            Module1.fgp((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetAllowIncompleteTextLoading((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
             GC.KeepAlive(this);
         }
     }

@@ -10,7 +10,7 @@ public partial class CImageLoadOptionsTiff : CImageLoadOptions
             uint pageIndex;
             try
             {
-                pageIndex = Module1.fgt((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
+                pageIndex = Module1.GetTiffLoadPageIndex((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions);
             }
             finally
             {
@@ -20,7 +20,7 @@ public partial class CImageLoadOptionsTiff : CImageLoadOptions
         }
         set
         {
-            Module1.fgu((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
+            Module1.SetTiffLoadPageIndex((IDRS.CImageLoadOptionsTiff*)this.m_objImageLoadOptions, value);
             GC.KeepAlive(this);
         }
     }

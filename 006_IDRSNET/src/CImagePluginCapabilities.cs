@@ -17,7 +17,7 @@ namespace IDRSNET
 		{
 			get
 			{
-				return Module1.euj(m_pImagePluginCapabilities);
+				return Module1.GetPluginCapabilitiesCount(m_pImagePluginCapabilities);
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace IDRSNET
 				FileFormat result;
 				try
 				{
-					result = (FileFormat)Module1.evq(m_pImagePluginCapability);
+					result = (FileFormat)Module1.GetPluginCapabilityFormat(m_pImagePluginCapability);
 				}
 				finally
 				{
@@ -30,7 +30,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.evr(m_pImagePluginCapability, (IDRS.CImageFileFormat.FileFormat)value);
+				Module1.SetPluginCapabilityFormat(m_pImagePluginCapability, (IDRS.CImageFileFormat.FileFormat)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -43,7 +43,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = Module1.evs(m_pImagePluginCapability) == 1;
+					result = Module1.GetPluginCapabilityCanSave(m_pImagePluginCapability) == 1;
 				}
 				finally
 				{
@@ -54,7 +54,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.evt(m_pImagePluginCapability, value ? 1 : 0);
+				Module1.SetPluginCapabilityCanSave(m_pImagePluginCapability, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -67,7 +67,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = Module1.evu(m_pImagePluginCapability) == 1;
+					result = Module1.GetPluginCapabilityCanLoad(m_pImagePluginCapability) == 1;
 				}
 				finally
 				{
@@ -78,7 +78,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.evv(m_pImagePluginCapability, value ? 1 : 0);
+				Module1.SetPluginCapabilityCanLoad(m_pImagePluginCapability, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -89,7 +89,7 @@ namespace IDRSNET
 			{
 				try
 				{
-					Module1.evw(m_pImagePluginCapability, value.m_objImageOptions);
+					Module1.SetPluginCapabilityImageOptions(m_pImagePluginCapability, value.m_objImageOptions);
 				}
 				finally
 				{

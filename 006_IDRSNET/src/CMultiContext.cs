@@ -5,7 +5,7 @@ namespace IDRSNET {
 
             public unsafe uint Count {
             get {
-                 return Module1.ffu((IDRS.CMultiContext*) m_pUnmanagedObject); 
+                 return Module1.GetMultiContextCount((IDRS.CMultiContext*) m_pUnmanagedObject); 
             }
         }
     }

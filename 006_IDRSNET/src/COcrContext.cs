@@ -23,7 +23,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezq(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetSeparateCharacters(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -35,7 +35,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezj(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetSeparateCharacters(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -47,7 +47,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezr(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetEnableCleanupRectangles(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -59,7 +59,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezk(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetEnableCleanupRectangles(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -71,7 +71,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezs(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetReadAlternativeSolutions(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -83,7 +83,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezl(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetReadAlternativeSolutions(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -95,7 +95,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezt(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetFormatKeepDotLeaders(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -107,7 +107,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezm(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetFormatKeepDotLeaders(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -119,7 +119,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezw(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetFavorTextOverLayout(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -131,7 +131,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezp(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetFavorTextOverLayout(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -142,7 +142,7 @@ namespace IDRSNET
 				int result;
 				try
 				{
-					result = (int)Module1.ezu(this.m_pOcrContxtAdvPar);
+					result = (int)Module1.GetFinePitch(this.m_pOcrContxtAdvPar);
 				}
 				finally
 				{
@@ -152,7 +152,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.ezn(this.m_pOcrContxtAdvPar, (uint)value);
+				Module1.SetFinePitch(this.m_pOcrContxtAdvPar, (uint)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -164,7 +164,7 @@ namespace IDRSNET
 				try
 				{
 					result =
-						(eSegmentationFilter)Module1.ezv(this.m_pOcrContxtAdvPar);
+						(eSegmentationFilter)Module1.GetSegmentationFilter(this.m_pOcrContxtAdvPar);
 				}
 				finally
 				{
@@ -174,7 +174,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.ezo(this.m_pOcrContxtAdvPar, (IDRS.IDRS_SEGMENTATION_FILTER)value);
+				Module1.SetSegmentationFilter(this.m_pOcrContxtAdvPar, (IDRS.IDRS_SEGMENTATION_FILTER)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -186,7 +186,7 @@ namespace IDRSNET
 				sbyte result;
 				try
 				{
-					bool enabled = Module1.ezx(this.m_pOcrContxtAdvPar) == 1;
+					bool enabled = Module1.GetAdjustAnalysisForCameraImages(this.m_pOcrContxtAdvPar) == 1;
 					result = (sbyte)(enabled ? 1 : 0);
 				}
 				finally
@@ -198,7 +198,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.ezy(this.m_pOcrContxtAdvPar, value ? 1 : 0);
+				Module1.SetAdjustAnalysisForCameraImages(this.m_pOcrContxtAdvPar, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -236,7 +236,7 @@ namespace IDRSNET
 				try
 				{
 					result =
-						(eTextDirection)Module1.far((IDRS.COcrContext*)this.
+						(eTextDirection)Module1.GetOcrTextDirection((IDRS.COcrContext*)this.
 							m_pUnmanagedObject);
 				}
 				finally
@@ -247,7 +247,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fae((IDRS.COcrContext*)this.m_pUnmanagedObject,
+				Module1.SetOcrTextDirection((IDRS.COcrContext*)this.m_pUnmanagedObject,
 					(IDRS.CTextProperties.TEXT_DIRECTION)value);
 				GC.KeepAlive(this);
 			}
@@ -258,7 +258,7 @@ namespace IDRSNET
 			{
 				if (value == (string)null)
 				{
-					Module1.fan((IDRS.COcrContext*)this.m_pUnmanagedObject);
+					Module1.ClearUserLexicon((IDRS.COcrContext*)this.m_pUnmanagedObject);
 				}
 				else
 				{
@@ -268,7 +268,7 @@ namespace IDRSNET
 					try
 					{
 						chPtr = (char*)intPtr.ToPointer();
-						Module1.fam((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)chPtr);
+						Module1.SetUserLexicon((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)chPtr);
 					}
 					finally
 					{
@@ -286,7 +286,7 @@ namespace IDRSNET
 				try
 				{
 					result =
-						(eTextType)Module1.faq((IDRS.COcrContext*)this.m_pUnmanagedObject);
+						(eTextType)Module1.GetOcrTextType((IDRS.COcrContext*)this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -303,7 +303,7 @@ namespace IDRSNET
 				try
 				{
 					result =
-						(eTextSpacing)Module1.fas((IDRS.COcrContext*)this.m_pUnmanagedObject);
+						(eTextSpacing)Module1.GetOcrTextSpacing((IDRS.COcrContext*)this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -319,7 +319,7 @@ namespace IDRSNET
 				int result;
 				try
 				{
-					result = (int)Module1.fat((IDRS.COcrContext*)this.m_pUnmanagedObject);
+					result = (int)Module1.GetOcrCharactersPerInch((IDRS.COcrContext*)this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -336,7 +336,7 @@ namespace IDRSNET
 				try
 				{
 					result =
-						(eTextFontSet)Module1.fhg((IDRS.COcrContext*)this.
+						(eTextFontSet)Module1.GetOcrTextFontSet((IDRS.COcrContext*)this.
 							m_pUnmanagedObject);
 				}
 				finally
@@ -349,7 +349,7 @@ namespace IDRSNET
 			{
 				try
 				{
-					Module1.fhf((IDRS.COcrContext*)this.m_pUnmanagedObject,
+					Module1.SetOcrTextFontSet((IDRS.COcrContext*)this.m_pUnmanagedObject,
 						(IDRS.CTextProperties.IDRS_FONT_SET)value);
 				}
 				finally

@@ -117,14 +117,14 @@ namespace IDRSNET
 			get
 			{
 				int retValue;
-				retValue = Module1.eyj(m_pUnmanagedObject);
+				retValue = Module1.GetPageContentHeight(m_pUnmanagedObject);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.eyn(m_pUnmanagedObject, value);
+				Module1.SetPageContentHeight(m_pUnmanagedObject, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -139,14 +139,14 @@ namespace IDRSNET
 				get
 				{
 					int retValue;
-					retValue = Module1.eyi(m_pUnmanagedObject);
+					retValue = Module1.GetPageContentWidth(m_pUnmanagedObject);
 					GC.KeepAlive(this);
 					return retValue;
 				}
 
 				set
 				{
-					Module1.eym(m_pUnmanagedObject, value);
+					Module1.SetPageContentWidth(m_pUnmanagedObject, value);
 					GC.KeepAlive(this);
 				}
 			}
@@ -159,14 +159,14 @@ namespace IDRSNET
 				get
 				{
 					int retValue;
-					retValue = Module1.eyk(m_pUnmanagedObject);
+					retValue = Module1.GetPageContentResolution(m_pUnmanagedObject);
 					GC.KeepAlive(this);
 					return retValue;
 				}
 
 				set
 				{
-					Module1.eyo(m_pUnmanagedObject, value);
+					Module1.SetPageContentResolution(m_pUnmanagedObject, value);
 					GC.KeepAlive(this);
 				}
 			}
@@ -179,14 +179,14 @@ namespace IDRSNET
 				get
 				{
 					Language retValue;
-					retValue = (Language)Module1.eyl(m_pUnmanagedObject);
+					retValue = (Language)Module1.GetPageContentMainLanguage(m_pUnmanagedObject);
 					GC.KeepAlive(this);
 					return retValue;
 				}
 
 				set
 				{
-					Module1.eyp(m_pUnmanagedObject, (IDRS.IDRS_LANGUAGE)value);
+					Module1.SetPageContentMainLanguage(m_pUnmanagedObject, (IDRS.IDRS_LANGUAGE)value);
 					GC.KeepAlive(this);
 				}
 			}

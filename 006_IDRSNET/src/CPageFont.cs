@@ -17,7 +17,7 @@ namespace IDRSNET
 				string name;
 				try
 				{
-					name = ConversionUtils.ConvertIdrsCstrToString(Module1.fjv(this.m_pPageFont));
+					name = ConversionUtils.ConvertIdrsCstrToString(Module1.GetPageFontFamilyName(this.m_pPageFont));
 				}
 				finally
 				{
@@ -33,7 +33,7 @@ namespace IDRSNET
 				string name;
 				try
 				{
-					name = ConversionUtils.ConvertIdrsCstrToString(Module1.fjw(this.m_pPageFont));
+					name = ConversionUtils.ConvertIdrsCstrToString(Module1.GetPageFontPostcriptName(this.m_pPageFont));
 				}
 				finally
 				{
@@ -50,7 +50,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.fjx(this.m_pPageFont) == 1);
+					result = (Module1.GetPageFontIsBold(this.m_pPageFont) == 1);
 				}
 				finally
 				{
@@ -70,7 +70,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fkd(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsBold(this.m_pPageFont, nativeValue);
 			}
 		}
 		public unsafe bool IsItalic
@@ -81,7 +81,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.fjy(this.m_pPageFont) == 1);
+					result = (Module1.GetPageFontIsItalic(this.m_pPageFont) == 1);
 				}
 				finally
 				{
@@ -101,7 +101,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fke(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsItalic(this.m_pPageFont, nativeValue);
 			}
 		}
 		public unsafe bool IsAsian
@@ -112,7 +112,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.fjz(this.m_pPageFont) == 1);
+					result = (Module1.GetPageFontIsAsian(this.m_pPageFont) == 1);
 				}
 				finally
 				{
@@ -132,7 +132,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fkf(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsAsian(this.m_pPageFont, nativeValue);
 			}
 		}
 		public unsafe eFontFamilyType FamilyType
@@ -142,7 +142,7 @@ namespace IDRSNET
 				eFontFamilyType result;
 				try
 				{
-					result = (eFontFamilyType)Module1.fka(this.m_pPageFont);
+					result = (eFontFamilyType)Module1.GetPageFontFamilyType(this.m_pPageFont);
 				}
 				finally
 				{

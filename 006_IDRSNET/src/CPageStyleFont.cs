@@ -24,7 +24,7 @@ namespace IDRSNET
 				int result;
 				try
 				{
-					result = Module1.fnl(this.m_pUnmanagedObject);
+					result = Module1.GetStyleFontSize(this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -34,7 +34,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fnn(this.m_pUnmanagedObject, value);
+				Module1.SetStyleFontSize(this.m_pUnmanagedObject, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -45,7 +45,7 @@ namespace IDRSNET
 				int result;
 				try
 				{
-					result = Module1.fnm(this.m_pUnmanagedObject);
+					result = Module1.GetStyleFontStretch(this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -55,7 +55,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fno(this.m_pUnmanagedObject, value);
+				Module1.SetStyleFontStretch(this.m_pUnmanagedObject, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -63,7 +63,7 @@ namespace IDRSNET
 		{
 			set
 			{
-				Module1.frb(this.m_pUnmanagedObject, value.m_pPageFont);
+				Module1.SetStyleFontPageFont(this.m_pUnmanagedObject, value.m_pPageFont);
 				GC.KeepAlive(this);
 			}
 		}

@@ -18,7 +18,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flo(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsUnderlined(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -38,7 +38,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmb(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlined(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -50,7 +50,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flp(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsBold(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -70,7 +70,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmc(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsBold(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -82,7 +82,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flq(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsItalic(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -102,7 +102,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmd(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsItalic(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -114,7 +114,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flr(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsDropCapital(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -134,7 +134,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fme(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsDropCapital(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -146,7 +146,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.fls(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsSuperscript(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -166,7 +166,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmf(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsSuperscript(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -178,7 +178,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flt(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsSubscript(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -198,7 +198,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmg(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsSubscript(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -210,7 +210,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flu(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsUnderlineStart(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -230,7 +230,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmh(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlineStart(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -242,7 +242,7 @@ namespace IDRSNET
 				bool result;
 				try
 				{
-					result = (Module1.flv(this.m_pPageStyleTextElement) == 1);
+					result = (Module1.GetTextStyleIsUnderlineEnd(this.m_pPageStyleTextElement) == 1);
 				}
 				finally
 				{
@@ -262,7 +262,7 @@ namespace IDRSNET
 				{
 					nativeValue = 1;
 				}
-				Module1.fmi(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlineEnd(this.m_pPageStyleTextElement, nativeValue);
 				GC.KeepAlive(this);
 			}
 		}
@@ -273,7 +273,7 @@ namespace IDRSNET
 				eTextDirection result;
 				try
 				{
-					result = (eTextDirection)Module1.flw(this.m_pPageStyleTextElement);
+					result = (eTextDirection)Module1.GetTextStyleTextDirection(this.m_pPageStyleTextElement);
 				}
 				finally
 				{
@@ -283,7 +283,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fmj(this.m_pPageStyleTextElement, (IDRS.CTextProperties.TEXT_DIRECTION)value);
+				Module1.SetTextStyleTextDirection(this.m_pPageStyleTextElement, (IDRS.CTextProperties.TEXT_DIRECTION)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -294,7 +294,7 @@ namespace IDRSNET
 				int result;
 				try
 				{
-					result = Module1.fma(this.m_pPageStyleTextElement);
+					result = Module1.GetTextStyleBaseline(this.m_pPageStyleTextElement);
 				}
 				finally
 				{
@@ -304,7 +304,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fmn(this.m_pPageStyleTextElement, value);
+				Module1.SetTextStyleBaseline(this.m_pPageStyleTextElement, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -312,7 +312,7 @@ namespace IDRSNET
 		{
 			set
 			{
-				Module1.fmk(this.m_pPageStyleTextElement, value.m_pUnmanagedObject);
+				Module1.SetTextStylePageStyleFont(this.m_pPageStyleTextElement, value.m_pUnmanagedObject);
 				GC.KeepAlive(this);
 			}
 		}

@@ -18,7 +18,7 @@ namespace IDRSNET
 		{
 			set
 			{
-				Module1.fmp(this.m_pUnmanagedObject, value.m_pPolygon);
+				Module1.SetTextElementBoundingPolygon(this.m_pUnmanagedObject, value.m_pPolygon);
 				GC.KeepAlive(this);
 			}
 		}
@@ -29,7 +29,7 @@ namespace IDRSNET
 				string result;
 				try
 				{
-					result = ConversionUtils.ConvertIdrsCWstrToString(Module1.fmq(this.m_pUnmanagedObject));
+					result = ConversionUtils.ConvertIdrsCWstrToString(Module1.GetTextElementTextValue(this.m_pUnmanagedObject));
 				}
 				finally
 				{
@@ -45,7 +45,7 @@ namespace IDRSNET
 				Language result;
 				try
 				{
-					result = (Language)Module1.fmr(this.m_pUnmanagedObject);
+					result = (Language)Module1.GetTextElementLanguage(this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -55,7 +55,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fmw(this.m_pUnmanagedObject, (IDRS.IDRS_LANGUAGE)value);
+				Module1.SetTextElementLanguage(this.m_pUnmanagedObject, (IDRS.IDRS_LANGUAGE)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -63,7 +63,7 @@ namespace IDRSNET
 		{
 			set
 			{
-				Module1.fmx(this.m_pUnmanagedObject, value.m_pPageStyleTextElement);
+				Module1.SetTextElementStyle(this.m_pUnmanagedObject, value.m_pPageStyleTextElement);
 				GC.KeepAlive(this);
 			}
 		}
@@ -74,7 +74,7 @@ namespace IDRSNET
 				byte result;
 				try
 				{
-					result = Module1.fmt(this.m_pUnmanagedObject);
+					result = Module1.GetTextElementConfidenceLevel(this.m_pUnmanagedObject);
 				}
 				finally
 				{
@@ -84,7 +84,7 @@ namespace IDRSNET
 			}
 			set
 			{
-				Module1.fmy(this.m_pUnmanagedObject, value);
+				Module1.SetTextElementConfidenceLevel(this.m_pUnmanagedObject, value);
 				GC.KeepAlive(this);
 			}
 		}

@@ -30,7 +30,7 @@ namespace IDRSNET
 
                 try
                 {
-                    t = Module1.fxj((IDRS.CPageZoneTable*)m_pUnmanagedObject);
+                    t = Module1.GetTableColumnNumber((IDRS.CPageZoneTable*)m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -40,7 +40,7 @@ namespace IDRSNET
             }
             set
             {
-                Module1.fxl((IDRS.CPageZoneTable*)m_pUnmanagedObject, value);
+                Module1.SetTableColumnNumber((IDRS.CPageZoneTable*)m_pUnmanagedObject, value);
                 GC.KeepAlive(this);
             }
         }
@@ -54,7 +54,7 @@ namespace IDRSNET
 
                 try
                 {
-                    t = Module1.fxk((IDRS.CPageZoneTable*)m_pUnmanagedObject);
+                    t = Module1.GetTableRowNumber((IDRS.CPageZoneTable*)m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -64,7 +64,7 @@ namespace IDRSNET
             }
             set
             {
-                Module1.fxm((IDRS.CPageZoneTable*)m_pUnmanagedObject, value);
+                Module1.SetTableRowNumber((IDRS.CPageZoneTable*)m_pUnmanagedObject, value);
                 GC.KeepAlive(this);
             }
         }

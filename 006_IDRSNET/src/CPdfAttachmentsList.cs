@@ -42,7 +42,7 @@ namespace IDRSNET
                 
                 try
                 {
-                    t = Module1.fyd(m_pUnmanagedObject);
+                    t = Module1.GetPdfAttachmentCount(m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -62,7 +62,7 @@ namespace IDRSNET
         {
             try
             {
-                Module1.fyf(m_pUnmanagedObject, uiIndex);
+                Module1.RemovePdfAttachmentAt(m_pUnmanagedObject, uiIndex);
             }
             finally
             {
@@ -77,7 +77,7 @@ namespace IDRSNET
         {
             try
             {
-                Module1.fyg(m_pUnmanagedObject);
+                Module1.RemoveAllPdfAttachments(m_pUnmanagedObject);
             }
             finally
             {

@@ -32,7 +32,7 @@ namespace IDRSNET
 				uint result;
 				try
 				{
-					result = Module1.epl(m_pPolygon);
+					result = Module1.GetPolygonHeight(m_pPolygon);
 				}
 				finally
 				{
@@ -49,7 +49,7 @@ namespace IDRSNET
 				uint result;
 				try
 				{
-					result = Module1.epm(m_pPolygon);
+					result = Module1.GetPolygonWidth(m_pPolygon);
 				}
 				finally
 				{

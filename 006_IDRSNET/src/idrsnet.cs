@@ -232,42 +232,42 @@ namespace IDRSNET {
     public partial class CBarcodeResult : NativeObjectBase {
         public unsafe byte ConfidenceLevel {
             get {
-                return Module1.ena(m_pUnmanagedObject);
+                return Module1.GetBarcodeResultConfidenceLevel(m_pUnmanagedObject);
             }
             set {
-                Module1.enb(m_pUnmanagedObject, value);
+                Module1.SetBarcodeResultConfidenceLevel(m_pUnmanagedObject, value);
             }
         }
         public unsafe eBarcodeType BarcodeType {
             get {
-                return (eBarcodeType)Module1.enc(m_pUnmanagedObject);
+                return (eBarcodeType)Module1.GetBarcodeResultType(m_pUnmanagedObject);
             }
             set {
-                Module1.end(m_pUnmanagedObject, (IDRS.IDRS_BARCODE_TYPE)value);
+                Module1.SetBarcodeResultType(m_pUnmanagedObject, (IDRS.IDRS_BARCODE_TYPE)value);
             }
         }
         public unsafe uint CustomBarcodeType {
             get {
-                return Module1.ene(m_pUnmanagedObject);
+                return Module1.GetBarcodeResultCustomType(m_pUnmanagedObject);
             }
             set {
-                Module1.enf(m_pUnmanagedObject, value);
+                Module1.SetBarcodeResultCustomType(m_pUnmanagedObject, value);
             }
         }
         public unsafe eBarcodeDirection Orientation {
             get {
-                return ConversionUtils.ConvertIdrsOrientation(Module1.eng(m_pUnmanagedObject));
+                return ConversionUtils.ConvertIdrsOrientation(Module1.GetBarcodeResultOrientation(m_pUnmanagedObject));
             }
             set {
-                Module1.enh(m_pUnmanagedObject, ConversionUtils.ConvertToIdrsOrientation(value));
+                Module1.SetBarcodeResultOrientation(m_pUnmanagedObject, ConversionUtils.ConvertToIdrsOrientation(value));
             }
         }
         public unsafe uint BarcodeEngineUniqueIdentifier {
             get {
-                return Module1.enj(m_pUnmanagedObject);
+                return Module1.GetBarcodeResultEngineIdentifier(m_pUnmanagedObject);
             }
             set {
-                Module1.enk(m_pUnmanagedObject, value);
+                Module1.SetBarcodeResultEngineIdentifier(m_pUnmanagedObject, value);
             }
         }
     }

@@ -22,9 +22,9 @@ internal unsafe partial class Module1
 
     internal static T* Create<T>() where T : unmanaged => NativeStore.New<T>();
 
-    internal static sbyte* fcm() => s_strDescription;
+    internal static sbyte* GetIdrsDescription() => s_strDescription;
 
-    internal static sbyte* fcn() => s_strRevision;
+    internal static sbyte* GetIdrsRevision() => s_strRevision;
 
     internal static IDRS.CPageZone* CreatePageZone(IDRS_ZONE_TYPE evZoneType)
     {
@@ -47,9 +47,9 @@ internal unsafe partial class Module1
         return p;
     }
 
-    internal static void fam(COcrContext* p, ushort* strUserLexicon) => NativeStore.Set(p, "UserLexicon", Marshal.PtrToStringUni((IntPtr)strUserLexicon));
+    internal static void SetUserLexicon(COcrContext* p, ushort* strUserLexicon) => NativeStore.Set(p, "UserLexicon", Marshal.PtrToStringUni((IntPtr)strUserLexicon));
 
-    internal static void fan(COcrContext* p) => NativeStore.Values(p).Remove("UserLexicon");
+    internal static void ClearUserLexicon(COcrContext* p) => NativeStore.Values(p).Remove("UserLexicon");
 
     internal static CMultiContext* CreateMultiContext(uint uiCount)
     {
@@ -87,11 +87,11 @@ internal unsafe partial class Module1
         return (CIDRSLicenseOcr*)p;
     }
 
-    internal static uint euj(CImagePluginCapabilities* p) => (uint)NativeStore.Get(p, "Capabilities", new List<IntPtr>()).Count;
+    internal static uint GetPluginCapabilitiesCount(CImagePluginCapabilities* p) => (uint)NativeStore.Get(p, "Capabilities", new List<IntPtr>()).Count;
 
-    internal static uint fyd(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p) => (uint)Attachments(p).Count;
+    internal static uint GetPdfAttachmentCount(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p) => (uint)Attachments(p).Count;
 
-    internal static void fyf(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p, uint uiIndex)
+    internal static void RemovePdfAttachmentAt(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p, uint uiIndex)
     {
         List<IntPtr> attachments = Attachments(p);
         if (uiIndex >= attachments.Count)
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
         attachments.RemoveAt((int)uiIndex);
     }
 
-    internal static void fyg(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p) => Attachments(p).Clear();
+    internal static void RemoveAllPdfAttachments(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p) => Attachments(p).Clear();
 
     internal static List<IntPtr> Attachments(IDRS.DOCUMENT_OUTPUT.CPdfAttachmentsList* p)
     {

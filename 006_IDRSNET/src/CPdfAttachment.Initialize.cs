@@ -7,7 +7,7 @@ namespace IDRSNET
     {
         private unsafe void Initialize(string strAttachFileName, CPdfAttachment.FileType evFileType, System.IO.Stream argStream, bool bCopyContent)
         {
-            TransferMark streamHandle;
+            StreamHandle streamHandle;
             Module1.InitEmptyStreamHandle(&streamHandle);
             try
             {

@@ -46,14 +46,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IFontDataProviderCallback GetFontDataProvider(TableSlot* handle)
+    internal static unsafe IFontDataProviderCallback GetFontDataProvider(FontDataProviderHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
         return (IFontDataProviderCallback)gcHandle.Target;
     }
 
-    internal static unsafe TableSlot* SetFontDataProvider(TableSlot* handle, IFontDataProviderCallback value)
+    internal static unsafe FontDataProviderHandle* SetFontDataProvider(FontDataProviderHandle* handle, IFontDataProviderCallback value)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(value);
         *(long*)handle = pointer.ToInt64();
@@ -62,7 +62,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe HashUnit* SetLogger(HashUnit* handle, ILogger value)
+    internal static unsafe LoggerHandle* SetLogger(LoggerHandle* handle, ILogger value)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -72,7 +72,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeLoggerHandle(HashUnit* handle)
+    internal static unsafe void FreeLoggerHandle(LoggerHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -82,7 +82,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe HashUnit* InitLoggerHandle(HashUnit* handle)
+    internal static unsafe LoggerHandle* InitLoggerHandle(LoggerHandle* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = pointer.ToInt64();
@@ -90,7 +90,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ILineReader GetLineReader(AlignedValue* handle)
+    internal static unsafe ILineReader GetLineReader(LineReaderHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -98,7 +98,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ILogger GetLogger(HashUnit* handle)
+    internal static unsafe ILogger GetLogger(LoggerHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -115,7 +115,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe AlignedValue* SetLineReader(AlignedValue* handle, ILineReader value)
+    internal static unsafe LineReaderHandle* SetLineReader(LineReaderHandle* handle, ILineReader value)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -125,7 +125,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeLineReaderHandle(AlignedValue* handle)
+    internal static unsafe void FreeLineReaderHandle(LineReaderHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -135,7 +135,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe AlignedValue* InitLineReaderHandle(AlignedValue* handle)
+    internal static unsafe LineReaderHandle* InitLineReaderHandle(LineReaderHandle* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = pointer.ToInt64();
@@ -143,7 +143,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CDocumentOutputPage GetDocumentOutputPage(RecordHeader* handle)
+    internal static unsafe CDocumentOutputPage GetDocumentOutputPage(OutputPageHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -151,7 +151,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IPageQueue GetPageQueue(TimerTick* handle)
+    internal static unsafe IPageQueue GetPageQueue(PageQueueHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -160,7 +160,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ControlBlock* SetProgress(ControlBlock* handle, CProgress value)
+    internal static unsafe ProgressHandle* SetProgress(ProgressHandle* handle, CProgress value)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -170,7 +170,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeProgressHandle(ControlBlock* handle)
+    internal static unsafe void FreeProgressHandle(ProgressHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -180,7 +180,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ControlBlock* InitProgressHandle(ControlBlock* handle)
+    internal static unsafe ProgressHandle* InitProgressHandle(ProgressHandle* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = pointer.ToInt64();
@@ -188,7 +188,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IPageResultsParser GetPageResultsParser(AttrRecord* handle)
+    internal static unsafe IPageResultsParser GetPageResultsParser(PageResultsParserHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -197,7 +197,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe AttrRecord* SetPageResultsParser(AttrRecord* handle, IPageResultsParser value)
+    internal static unsafe PageResultsParserHandle* SetPageResultsParser(PageResultsParserHandle* handle, IPageResultsParser value)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -207,7 +207,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreePageResultsParserHandle(AttrRecord* handle)
+    internal static unsafe void FreePageResultsParserHandle(PageResultsParserHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -217,7 +217,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe AttrRecord* InitPageResultsParserHandle(AttrRecord* handle)
+    internal static unsafe PageResultsParserHandle* InitPageResultsParserHandle(PageResultsParserHandle* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = pointer.ToInt64();
@@ -225,7 +225,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IPageSet GetPageSet(TagGroup* handle)
+    internal static unsafe IPageSet GetPageSet(PageSetHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -233,7 +233,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CProgress GetProgress(ControlBlock* handle)
+    internal static unsafe CProgress GetProgress(ProgressHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -241,7 +241,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Stream GetStream(TransferMark* handle)
+    internal static unsafe Stream GetStream(StreamHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -249,7 +249,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IStreamFactory GetStreamFactory(BufferHandle* handle)
+    internal static unsafe IStreamFactory GetStreamFactory(StreamFactoryHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -258,7 +258,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe BufferHandle* SetStreamFactory(BufferHandle* handle, IStreamFactory value)
+    internal static unsafe StreamFactoryHandle* SetStreamFactory(StreamFactoryHandle* handle, IStreamFactory value)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -268,7 +268,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeStreamFactoryHandle(BufferHandle* handle)
+    internal static unsafe void FreeStreamFactoryHandle(StreamFactoryHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;
@@ -278,7 +278,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe BufferHandle* InitStreamFactoryHandle(BufferHandle* handle)
+    internal static unsafe StreamFactoryHandle* InitStreamFactoryHandle(StreamFactoryHandle* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = pointer.ToInt64();
@@ -286,7 +286,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Stream GetStreamTarget(TransferMark* handle)
+    internal static unsafe Stream GetStreamTarget(StreamHandle* handle)
     {
         IntPtr pointer = (IntPtr)(*(long*)handle);
         GCHandle gcHandle = (GCHandle)pointer;

@@ -59,7 +59,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreePreprocessDelegateHandle(JobCell* handle)
+    internal static void FreePreprocessDelegateHandle(PreprocessDelegateHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static JobCell* AllocPreprocessDelegateHandle(JobCell* handle, IDRSNET.PreprocessDelegate target)
+    internal static PreprocessDelegateHandle* AllocPreprocessDelegateHandle(PreprocessDelegateHandle* handle, IDRSNET.PreprocessDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreePostprocessDelegateHandle(JobSlot* handle)
+    internal static void FreePostprocessDelegateHandle(PostprocessDelegateHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static JobSlot* AllocPostprocessDelegateHandle(JobSlot* handle, IDRSNET.PostprocessDelegate target)
+    internal static PostprocessDelegateHandle* AllocPostprocessDelegateHandle(PostprocessDelegateHandle* handle, IDRSNET.PostprocessDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeCustomTypeSupportHandle(KeyBlock* handle)
+    internal static void FreeCustomTypeSupportHandle(CustomTypeSupportHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static KeyBlock* AllocCustomTypeSupportHandle(KeyBlock* handle, IDRSNET.IsCustomBarcodeTypeSupportedDelegate target)
+    internal static CustomTypeSupportHandle* AllocCustomTypeSupportHandle(CustomTypeSupportHandle* handle, IDRSNET.IsCustomBarcodeTypeSupportedDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeCustomTypesHandle(QueueCell* handle)
+    internal static void FreeCustomTypesHandle(CustomTypesHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static QueueCell* AllocCustomTypesHandle(QueueCell* handle, IDRSNET.GetSupportedCustomBarcodeTypesDelegate target)
+    internal static CustomTypesHandle* AllocCustomTypesHandle(CustomTypesHandle* handle, IDRSNET.GetSupportedCustomBarcodeTypesDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeCustomTypesCountHandle(QueueSlot* handle)
+    internal static void FreeCustomTypesCountHandle(CustomTypesCountHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static QueueSlot* AllocCustomTypesCountHandle(QueueSlot* handle, IDRSNET.GetSupportedCustomBarcodeTypesCountDelegate target)
+    internal static CustomTypesCountHandle* AllocCustomTypesCountHandle(CustomTypesCountHandle* handle, IDRSNET.GetSupportedCustomBarcodeTypesCountDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeBarcodeTypeSupportHandle(MemoryToken* handle)
+    internal static void FreeBarcodeTypeSupportHandle(BarcodeTypeSupportHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static MemoryToken* AllocBarcodeTypeSupportHandle(MemoryToken* handle, IDRSNET.IsBarcodeTypeSupportedDelegate target)
+    internal static BarcodeTypeSupportHandle* AllocBarcodeTypeSupportHandle(BarcodeTypeSupportHandle* handle, IDRSNET.IsBarcodeTypeSupportedDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeSupportedTypesHandle(ItemCell* handle)
+    internal static void FreeSupportedTypesHandle(SupportedTypesHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ItemCell* AllocSupportedTypesHandle(ItemCell* handle, IDRSNET.GetSupportedBarcodeTypesDelegate target)
+    internal static SupportedTypesHandle* AllocSupportedTypesHandle(SupportedTypesHandle* handle, IDRSNET.GetSupportedBarcodeTypesDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeSupportedTypesCountHandle(ItemSlot* handle)
+    internal static void FreeSupportedTypesCountHandle(SupportedTypesCountHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -203,7 +203,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ItemSlot* AllocSupportedTypesCountHandle(ItemSlot* handle, IDRSNET.GetSupportedBarcodeTypesCountDelegate target)
+    internal static SupportedTypesCountHandle* AllocSupportedTypesCountHandle(SupportedTypesCountHandle* handle, IDRSNET.GetSupportedBarcodeTypesCountDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeCapabilitiesHandle(ItemTag* handle)
+    internal static void FreeCapabilitiesHandle(CapabilitiesHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ItemTag* AllocCapabilitiesHandle(ItemTag* handle, IDRSNET.GetSupportedCapabilitiesDelegate target)
+    internal static CapabilitiesHandle* AllocCapabilitiesHandle(CapabilitiesHandle* handle, IDRSNET.GetSupportedCapabilitiesDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeProcessImageHandle(QuotaUnit* handle)
+    internal static void FreeProcessImageHandle(ProcessImageHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static QuotaUnit* AllocProcessImageHandle(QuotaUnit* handle, IDRSNET.ProcessImageDelegate target)
+    internal static ProcessImageHandle* AllocProcessImageHandle(ProcessImageHandle* handle, IDRSNET.ProcessImageDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -246,7 +246,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeSessionParametersHandle(ResultSlot* handle)
+    internal static void FreeSessionParametersHandle(SessionParametersHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ResultSlot* AllocSessionParametersHandle(ResultSlot* handle, IDRSNET.SessionSetParametersDelegate target)
+    internal static SessionParametersHandle* AllocSessionParametersHandle(SessionParametersHandle* handle, IDRSNET.SessionSetParametersDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeSessionBarcodePropertiesHandle(SessionSlot* handle)
+    internal static void FreeSessionBarcodePropertiesHandle(SessionBarcodePropertiesHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -271,7 +271,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static SessionSlot* AllocSessionBarcodePropertiesHandle(SessionSlot* handle, IDRSNET.SessionSetBarcodePropertiesDelegate target)
+    internal static SessionBarcodePropertiesHandle* AllocSessionBarcodePropertiesHandle(SessionBarcodePropertiesHandle* handle, IDRSNET.SessionSetBarcodePropertiesDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -280,7 +280,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeSessionEnableTypeHandle(ThreadSlot* handle)
+    internal static void FreeSessionEnableTypeHandle(SessionEnableTypeHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ThreadSlot* AllocSessionEnableTypeHandle(ThreadSlot* handle, IDRSNET.SessionEnableBarcodeTypeDelegate target)
+    internal static SessionEnableTypeHandle* AllocSessionEnableTypeHandle(SessionEnableTypeHandle* handle, IDRSNET.SessionEnableBarcodeTypeDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeCloseSessionHandle(DataSlot* handle)
+    internal static void FreeCloseSessionHandle(CloseSessionHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static DataSlot* AllocCloseSessionHandle(DataSlot* handle, IDRSNET.CloseSessionDelegate target)
+    internal static CloseSessionHandle* AllocCloseSessionHandle(CloseSessionHandle* handle, IDRSNET.CloseSessionDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeHasCapabilityHandle(ValueSlot* handle)
+    internal static void FreeHasCapabilityHandle(HasCapabilityHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -341,7 +341,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ValueSlot* AllocHasCapabilityHandle(ValueSlot* handle, IDRSNET.HasCapabilityDelegate target)
+    internal static HasCapabilityHandle* AllocHasCapabilityHandle(HasCapabilityHandle* handle, IDRSNET.HasCapabilityDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeCapabilitiesCountHandle(DataLink* handle)
+    internal static void FreeCapabilitiesCountHandle(CapabilitiesCountHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static DataLink* AllocCapabilitiesCountHandle(DataLink* handle, IDRSNET.GetCapabilitiesCountDelegate target)
+    internal static CapabilitiesCountHandle* AllocCapabilitiesCountHandle(CapabilitiesCountHandle* handle, IDRSNET.GetCapabilitiesCountDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -367,7 +367,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeUidHandle(DataTag* handle)
+    internal static void FreeUidHandle(UidHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -375,7 +375,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static DataTag* AllocUidHandle(DataTag* handle, IDRSNET.GetBarcodeEngineUniqueIdentifierDelegate target)
+    internal static UidHandle* AllocUidHandle(UidHandle* handle, IDRSNET.GetBarcodeEngineUniqueIdentifierDelegate target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static RegionKey* AllocBinarizeCallbackHandle(RegionKey* handle, IDRSNET.IAdvancedBinarizeCallback target)
+    internal static BinarizeCallbackHandle* AllocBinarizeCallbackHandle(BinarizeCallbackHandle* handle, IDRSNET.IAdvancedBinarizeCallback target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeBinarizeCallbackHandle(RegionKey* handle)
+    internal static void FreeBinarizeCallbackHandle(BinarizeCallbackHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -429,7 +429,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static RegionKey* InitEmptyBinarizeHandle(RegionKey* handle)
+    internal static BinarizeCallbackHandle* InitEmptyBinarizeHandle(BinarizeCallbackHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -437,7 +437,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static IDRSNET.IAdvancedBinarizeCallback GetBinarizeCallbackFromHandle(RegionKey* handle)
+    internal static IDRSNET.IAdvancedBinarizeCallback GetBinarizeCallbackFromHandle(BinarizeCallbackHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -446,7 +446,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static RegionSpan* AllocDespeckleCallbackHandle(RegionSpan* handle, IDRSNET.IAdvancedDespeckleCallback target)
+    internal static DespeckleCallbackHandle* AllocDespeckleCallbackHandle(DespeckleCallbackHandle* handle, IDRSNET.IAdvancedDespeckleCallback target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -456,7 +456,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeDespeckleCallbackHandle(RegionSpan* handle)
+    internal static void FreeDespeckleCallbackHandle(DespeckleCallbackHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -466,7 +466,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static RegionSpan* InitEmptyDespeckleHandle(RegionSpan* handle)
+    internal static DespeckleCallbackHandle* InitEmptyDespeckleHandle(DespeckleCallbackHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -474,7 +474,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static IDRSNET.IAdvancedDespeckleCallback GetDespeckleCallbackFromHandle(RegionSpan* handle)
+    internal static IDRSNET.IAdvancedDespeckleCallback GetDespeckleCallbackFromHandle(DespeckleCallbackHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static TransferMark* AllocStreamHandle(TransferMark* handle, Stream target)
+    internal static StreamHandle* AllocStreamHandle(StreamHandle* handle, Stream target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -493,7 +493,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeStreamHandle(TransferMark* handle)
+    internal static void FreeStreamHandle(StreamHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -503,7 +503,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static TransferMark* InitEmptyStreamHandle(TransferMark* handle)
+    internal static StreamHandle* InitEmptyStreamHandle(StreamHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -512,7 +512,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static TagGroup* AllocPageSetHandle(TagGroup* handle, IDRSNET.IPageSet target)
+    internal static PageSetHandle* AllocPageSetHandle(PageSetHandle* handle, IDRSNET.IPageSet target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -522,7 +522,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreePageSetHandle(TagGroup* handle)
+    internal static void FreePageSetHandle(PageSetHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static TagGroup* InitEmptyPageSetHandle(TagGroup* handle)
+    internal static PageSetHandle* InitEmptyPageSetHandle(PageSetHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -540,7 +540,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static IDRSNET.CDocumentOutputPage GetOutputPageFromHandle(RecordHeader* handle)
+    internal static IDRSNET.CDocumentOutputPage GetOutputPageFromHandle(OutputPageHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -549,7 +549,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static RecordHeader* AllocOutputPageHandle(RecordHeader* handle, IDRSNET.CDocumentOutputPage target)
+    internal static OutputPageHandle* AllocOutputPageHandle(OutputPageHandle* handle, IDRSNET.CDocumentOutputPage target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -559,7 +559,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeOutputPageHandle(RecordHeader* handle)
+    internal static void FreeOutputPageHandle(OutputPageHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static RecordHeader* InitEmptyOutputPageHandle(RecordHeader* handle)
+    internal static OutputPageHandle* InitEmptyOutputPageHandle(OutputPageHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -578,7 +578,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static TimerTick* AllocPageQueueHandle(TimerTick* handle, IDRSNET.IPageQueue target)
+    internal static PageQueueHandle* AllocPageQueueHandle(PageQueueHandle* handle, IDRSNET.IPageQueue target)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -588,7 +588,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreePageQueueHandle(TimerTick* handle)
+    internal static void FreePageQueueHandle(PageQueueHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -598,7 +598,7 @@ internal unsafe partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static TimerTick* InitEmptyPageQueueHandle(TimerTick* handle)
+    internal static PageQueueHandle* InitEmptyPageQueueHandle(PageQueueHandle* handle)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
         *(long*)handle = intPtr.ToInt64();
@@ -607,7 +607,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void FreeSpareHandle(TableSlot* handle)
+    internal static void FreeFontDataProviderHandle(FontDataProviderHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -645,7 +645,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static IDRSNET.IFastReaderCallback GetFastReaderCallbackFromHandle(ExtentMark* handle)
+    internal static IDRSNET.IFastReaderCallback GetFastReaderCallbackFromHandle(FastReaderHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -654,7 +654,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeFastReaderHandle(ExtentMark* handle)
+    internal static void FreeFastReaderHandle(FastReaderHandle* handle)
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
@@ -662,7 +662,7 @@ internal unsafe partial class Module1
         *(long*)handle = 0L;
     }
 
-    internal static ExtentMark* AllocFastReaderHandle(ExtentMark* handle, IDRSNET.IFastReaderCallback target)
+    internal static FastReaderHandle* AllocFastReaderHandle(FastReaderHandle* handle, IDRSNET.IFastReaderCallback target)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
         *(long*)handle = pointer.ToInt64();

@@ -159,7 +159,7 @@ internal unsafe partial class Module1
     }
 
     // A native stream over the managed stream held by a stream handle.
-    internal static CStream* CreateStream(TransferMark* streamHandle)
+    internal static CStream* CreateStream(StreamHandle* streamHandle)
     {
         CStream* p = Create<CStream>();
         NativeStore.Set(p, "Stream", GetStream(streamHandle));

@@ -17,7 +17,7 @@ namespace IDRSNET
 
 		public void RemoveDarkBorders(CImage argImageTarget, CImage argImageSource, [MarshalAs(UnmanagedType.U1)] bool bCropDarkBorders)
 		{
-			RemoveDarkBorders(argImageTarget, argImageSource, bCropDarkBorders, (byte)122, (byte)122, (byte)30);
+			RemoveDarkBorders(argImageTarget, argImageSource, bCropDarkBorders, 122, 122, 30);
 			GC.KeepAlive(this);
 			GC.KeepAlive(argImageSource);
 			GC.KeepAlive(argImageTarget);

@@ -55,7 +55,7 @@ namespace IDRSNET
 		[SpecialName]
 		public CIDRSSkewAngle op_Assign(CIDRSSkewAngle argSkewAngleToAssign)
 		{
-			if ((object)this != (object)argSkewAngleToAssign)
+			if (this != argSkewAngleToAssign)
 			{
 				m_dAngle = argSkewAngleToAssign.m_dAngle;
 				m_iX = argSkewAngleToAssign.m_iX;

@@ -69,7 +69,7 @@ namespace IDRSNET
 		[SpecialName]
 		public CIDRSVector op_Assign(CIDRSVector argVectorToAssign)
 		{
-			if ((object)this != (object)argVectorToAssign)
+			if (this != argVectorToAssign)
 			{
 				m_iX0 = argVectorToAssign.m_iX0;
 				m_iX1 = argVectorToAssign.m_iX1;

@@ -31,14 +31,14 @@ namespace IDRSNET
 			get
 			{
 				BmpCompression retValue;
-				retValue = (BmpCompression)Module1.GetBmpCompression((IDRS.CImageOptionsBmp*)(void*)this.m_objImageOptions);
+				retValue = (BmpCompression)Module1.GetBmpCompression((IDRS.CImageOptionsBmp*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetBmpCompression((IDRS.CImageOptionsBmp*)(void*)this.m_objImageOptions, (IDRS.CImageOptionsBmp.IDRS_IMAGE_FILE_FORMAT_BMP_COMPRESSION)value);
+				Module1.SetBmpCompression((IDRS.CImageOptionsBmp*)this.m_objImageOptions, (IDRS.CImageOptionsBmp.IDRS_IMAGE_FILE_FORMAT_BMP_COMPRESSION)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -60,14 +60,14 @@ namespace IDRSNET
 			get
 			{
 				byte retValue;
-				retValue = (byte)Module1.GetJpegQualityFactor((IDRS.CImageOptionsJpeg*)(void*)this.m_objImageOptions);
+				retValue = Module1.GetJpegQualityFactor((IDRS.CImageOptionsJpeg*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetJpegQualityFactor((IDRS.CImageOptionsJpeg*)(void*)this.m_objImageOptions, value);
+				Module1.SetJpegQualityFactor((IDRS.CImageOptionsJpeg*)this.m_objImageOptions, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -91,14 +91,14 @@ namespace IDRSNET
 			get
 			{
 				uint retValue;
-				retValue = Module1.GetJpeg2000TargetSize((IDRS.CImageOptionsJpeg2000*)(void*)this.m_objImageOptions);
+				retValue = Module1.GetJpeg2000TargetSize((IDRS.CImageOptionsJpeg2000*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetJpeg2000TargetSize((IDRS.CImageOptionsJpeg2000*)(void*)this.m_objImageOptions, value);
+				Module1.SetJpeg2000TargetSize((IDRS.CImageOptionsJpeg2000*)this.m_objImageOptions, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -136,14 +136,14 @@ namespace IDRSNET
 			get
 			{
 				PngMode retValue;
-				retValue = (PngMode)Module1.GetPngMode((IDRS.CImageOptionsPng*)(void*)this.m_objImageOptions);
+				retValue = (PngMode)Module1.GetPngMode((IDRS.CImageOptionsPng*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetPngMode((IDRS.CImageOptionsPng*)(void*)this.m_objImageOptions, (IDRS.CImageOptionsPng.IDRS_IMAGE_FILE_FORMAT_PNG)value);
+				Module1.SetPngMode((IDRS.CImageOptionsPng*)this.m_objImageOptions, (IDRS.CImageOptionsPng.IDRS_IMAGE_FILE_FORMAT_PNG)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -180,14 +180,14 @@ namespace IDRSNET
 			get
 			{
 				TiffCompression retValue;
-				retValue = (TiffCompression)Module1.GetTiffCompression((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions);
+				retValue = (TiffCompression)Module1.GetTiffCompression((IDRS.CImageOptionsTiff*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetTiffCompression((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions, (IDRS.CImageOptionsTiff.IDRS_IMAGE_FILE_FORMAT_TIFF)value);
+				Module1.SetTiffCompression((IDRS.CImageOptionsTiff*)this.m_objImageOptions, (IDRS.CImageOptionsTiff.IDRS_IMAGE_FILE_FORMAT_TIFF)value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -203,7 +203,7 @@ namespace IDRSNET
 			get
 			{
 				bool retValue;
-				retValue = Module1.GetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions) == 1;
+				retValue = Module1.GetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)this.m_objImageOptions) == 1;
 				GC.KeepAlive(this);
 				return retValue;
 			}
@@ -215,7 +215,7 @@ namespace IDRSNET
 				int enabled;
 				test = true;
 				enabled = value == test ? 1 : 0;
-				Module1.SetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions, enabled);
+				Module1.SetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)this.m_objImageOptions, enabled);
 				GC.KeepAlive(this);
 			}
 		}
@@ -231,14 +231,14 @@ namespace IDRSNET
 			get
 			{
 				uint retValue;
-				retValue = Module1.GetTiffRowPerStrip((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions);
+				retValue = Module1.GetTiffRowPerStrip((IDRS.CImageOptionsTiff*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetTiffRowPerStrip((IDRS.CImageOptionsTiff*)(void*)this.m_objImageOptions, value);
+				Module1.SetTiffRowPerStrip((IDRS.CImageOptionsTiff*)this.m_objImageOptions, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -263,7 +263,7 @@ namespace IDRSNET
 			get
 			{
 				bool retValue;
-				retValue = Module1.GetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)(void*)this.m_objImageOptions) == 1;
+				retValue = Module1.GetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)this.m_objImageOptions) == 1;
 				GC.KeepAlive(this);
 				return retValue;
 			}
@@ -275,7 +275,7 @@ namespace IDRSNET
 				int enabled;
 				test = true;
 				enabled = value == test ? 1 : 0;
-				Module1.SetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)(void*)this.m_objImageOptions, enabled);
+				Module1.SetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)this.m_objImageOptions, enabled);
 				GC.KeepAlive(this);
 			}
 		}
@@ -291,14 +291,14 @@ namespace IDRSNET
 			get
 			{
 				byte retValue;
-				retValue = (byte)Module1.GetPdfJpegCompressionQualityFactor((IDRS.CImageOptionsPdf*)(void*)this.m_objImageOptions);
+				retValue = Module1.GetPdfJpegCompressionQualityFactor((IDRS.CImageOptionsPdf*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
 
 			set
 			{
-				Module1.SetPdfJpegCompressionQualityFactor((IDRS.CImageOptionsPdf*)(void*)this.m_objImageOptions, value);
+				Module1.SetPdfJpegCompressionQualityFactor((IDRS.CImageOptionsPdf*)this.m_objImageOptions, value);
 				GC.KeepAlive(this);
 			}
 		}
@@ -322,7 +322,7 @@ namespace IDRSNET
 			get
 			{
 				uint retValue;
-				retValue = Module1.GetCustomData((IDRS.CImageOptionsCustom*)(void*)this.m_objImageOptions);
+				retValue = Module1.GetCustomData((IDRS.CImageOptionsCustom*)this.m_objImageOptions);
 				GC.KeepAlive(this);
 				return retValue;
 			}
@@ -330,7 +330,7 @@ namespace IDRSNET
 
 			set
 			{
-				Module1.SetCustomData((IDRS.CImageOptionsCustom*)(void*)this.m_objImageOptions, value);
+				Module1.SetCustomData((IDRS.CImageOptionsCustom*)this.m_objImageOptions, value);
 				GC.KeepAlive(this);
 			}
 

@@ -16,7 +16,7 @@ namespace IDRSNET
 		}
 		private unsafe void DisposeNative()
 		{
-			this.m_pobjUnmanagedObject = (IDRS.CStream*)((void*)0);
+			this.m_pobjUnmanagedObject = null;
 		}
 		public override long Position
 		{

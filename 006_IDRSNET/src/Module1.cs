@@ -18,19 +18,19 @@ internal unsafe partial class Module1
 
     internal static void DestroyExceptionPtr(std.exception_ptr* pointer)
     {
-        __ExceptionPtrDestroy((void*)pointer);
+        __ExceptionPtrDestroy(pointer);
     }
 
     [SpecialName]
     internal static std.exception_ptr* AssignExceptionPtr(std.exception_ptr* pointer, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)pointer, (void*)_Rhs);
+        __ExceptionPtrCopy(pointer, _Rhs);
         return pointer;
     }
 
     internal static void InitIteratorFromContainer(std._Iterator_base12* iterator, std._Container_base12* _Parent)
     {
-        if (_Parent != (std._Container_base12*)0)
+        if (_Parent != null)
         {
             *(long*)iterator = *(long*)_Parent;
         }
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 
     internal static PreprocessEngineHandle* AllocPreprocessEngineHandle(PreprocessEngineHandle* handle, IDRSNET.CBarcodeEnginePreprocess target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
 
     internal static PreprocessDelegateHandle* AllocPreprocessDelegateHandle(PreprocessDelegateHandle* handle, IDRSNET.PreprocessDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -86,7 +86,7 @@ internal unsafe partial class Module1
 
     internal static PostprocessEngineHandle* AllocPostprocessEngineHandle(PostprocessEngineHandle* handle, IDRSNET.CBarcodeEnginePostprocess target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -103,7 +103,7 @@ internal unsafe partial class Module1
 
     internal static PostprocessDelegateHandle* AllocPostprocessDelegateHandle(PostprocessDelegateHandle* handle, IDRSNET.PostprocessDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 
     internal static CustomTypeSupportHandle* AllocCustomTypeSupportHandle(CustomTypeSupportHandle* handle, IDRSNET.IsCustomBarcodeTypeSupportedDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
 
     internal static CustomTypesHandle* AllocCustomTypesHandle(CustomTypesHandle* handle, IDRSNET.GetSupportedCustomBarcodeTypesDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -154,7 +154,7 @@ internal unsafe partial class Module1
 
     internal static CustomTypesCountHandle* AllocCustomTypesCountHandle(CustomTypesCountHandle* handle, IDRSNET.GetSupportedCustomBarcodeTypesCountDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
 
     internal static BarcodeTypeSupportHandle* AllocBarcodeTypeSupportHandle(BarcodeTypeSupportHandle* handle, IDRSNET.IsBarcodeTypeSupportedDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
 
     internal static SupportedTypesHandle* AllocSupportedTypesHandle(SupportedTypesHandle* handle, IDRSNET.GetSupportedBarcodeTypesDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
 
     internal static SupportedTypesCountHandle* AllocSupportedTypesCountHandle(SupportedTypesCountHandle* handle, IDRSNET.GetSupportedBarcodeTypesCountDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
 
     internal static CapabilitiesHandle* AllocCapabilitiesHandle(CapabilitiesHandle* handle, IDRSNET.GetSupportedCapabilitiesDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
 
     internal static ProcessImageHandle* AllocProcessImageHandle(ProcessImageHandle* handle, IDRSNET.ProcessImageDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -256,7 +256,7 @@ internal unsafe partial class Module1
 
     internal static SessionParametersHandle* AllocSessionParametersHandle(SessionParametersHandle* handle, IDRSNET.SessionSetParametersDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
 
     internal static SessionBarcodePropertiesHandle* AllocSessionBarcodePropertiesHandle(SessionBarcodePropertiesHandle* handle, IDRSNET.SessionSetBarcodePropertiesDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
 
     internal static SessionEnableTypeHandle* AllocSessionEnableTypeHandle(SessionEnableTypeHandle* handle, IDRSNET.SessionEnableBarcodeTypeDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
 
     internal static CloseSessionHandle* AllocCloseSessionHandle(CloseSessionHandle* handle, IDRSNET.CloseSessionDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -326,7 +326,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static DataCell* InitEmptyHandle(DataCell* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -343,7 +343,7 @@ internal unsafe partial class Module1
 
     internal static HasCapabilityHandle* AllocHasCapabilityHandle(HasCapabilityHandle* handle, IDRSNET.HasCapabilityDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 
     internal static CapabilitiesCountHandle* AllocCapabilitiesCountHandle(CapabilitiesCountHandle* handle, IDRSNET.GetCapabilitiesCountDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -377,7 +377,7 @@ internal unsafe partial class Module1
 
     internal static UidHandle* AllocUidHandle(UidHandle* handle, IDRSNET.GetBarcodeEngineUniqueIdentifierDelegate target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -402,7 +402,7 @@ internal unsafe partial class Module1
 
     internal static BarcodeEngineHandle* AllocBarcodeEngineHandle(BarcodeEngineHandle* handle, IDRSNET.CBarcodeEngine target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -413,7 +413,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static BinarizeCallbackHandle* InitEmptyBinarizeHandle(BinarizeCallbackHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -450,7 +450,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -468,7 +468,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static DespeckleCallbackHandle* InitEmptyDespeckleHandle(DespeckleCallbackHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -487,7 +487,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -505,7 +505,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static StreamHandle* InitEmptyStreamHandle(StreamHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -516,7 +516,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static PageSetHandle* InitEmptyPageSetHandle(PageSetHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -553,7 +553,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -571,7 +571,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static OutputPageHandle* InitEmptyOutputPageHandle(OutputPageHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static PageQueueHandle* InitEmptyPageQueueHandle(PageQueueHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -621,7 +621,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 
@@ -639,7 +639,7 @@ internal unsafe partial class Module1
     [SecuritySafeCritical]
     internal static ImagePluginHandle* InitEmptyImagePluginHandle(ImagePluginHandle* handle)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)handle = intPtr.ToInt64();
         return handle;
     }
@@ -664,7 +664,7 @@ internal unsafe partial class Module1
 
     internal static FastReaderHandle* AllocFastReaderHandle(FastReaderHandle* handle, IDRSNET.IFastReaderCallback target)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)target);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(target);
         *(long*)handle = pointer.ToInt64();
         return handle;
     }
@@ -675,7 +675,7 @@ internal unsafe partial class Module1
     {
         IntPtr local = new IntPtr(*(long*)handle);
         GCHandle gCHandle = (GCHandle)local;
-        gCHandle.Target = (object)target;
+        gCHandle.Target = target;
         return handle;
     }
 

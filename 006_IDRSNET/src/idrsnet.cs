@@ -5,7 +5,7 @@ namespace IDRSNET {
         private ErrorCode m_ecErCode;
         private CIDRSException m_pobjIDRSExceptionInner;
         public CIDRSException(CIDRSException argCIDRSExceptionToCopy) : base(m_strMessage) {
-            if ((object)this != (object)argCIDRSExceptionToCopy) {
+            if (this != argCIDRSExceptionToCopy) {
                 m_strSrcFile = argCIDRSExceptionToCopy.m_strSrcFile;
                 m_iSrcLine = argCIDRSExceptionToCopy.m_iSrcLine;
                 m_ecErCode = argCIDRSExceptionToCopy.m_ecErCode;
@@ -37,7 +37,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSException op_Assign(CIDRSException argIDRSExceptionToAssign) {
-            if ((object)this != (object)argIDRSExceptionToAssign) {
+            if (this != argIDRSExceptionToAssign) {
                 m_strSrcFile = argIDRSExceptionToAssign.m_strSrcFile;
                 m_iSrcLine = argIDRSExceptionToAssign.m_iSrcLine;
                 m_ecErCode = argIDRSExceptionToAssign.m_ecErCode;
@@ -77,7 +77,7 @@ namespace IDRSNET {
         }
         public void Dispose() {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
         private static string m_strMessage = "An error occurred in the iDRS.";
     }
@@ -94,7 +94,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSBarcodeAdvancedParameters op_Assign(CIDRSBarcodeAdvancedParameters argBAPToAssign) {
-            if ((object)this != (object)argBAPToAssign) {
+            if (this != argBAPToAssign) {
                 m_iMinLength = argBAPToAssign.m_iMinLength;
                 m_iMaxLength = argBAPToAssign.m_iMaxLength;
                 m_bDetectionDirections = argBAPToAssign.m_bDetectionDirections;
@@ -162,7 +162,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSRect op_Assign(CIDRSRect argRectToAssign) {
-            if ((object)this != (object)argRectToAssign) {
+            if (this != argRectToAssign) {
                 m_iTop = argRectToAssign.m_iTop;
                 m_iLeft = argRectToAssign.m_iLeft;
                 m_iBottom = argRectToAssign.m_iBottom;
@@ -223,7 +223,7 @@ namespace IDRSNET {
         }
         public void Dispose() {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
         internal unsafe IDRS.CBarcodeResult* GetUnmanagedObject() {
             return m_pUnmanagedObject;
@@ -283,7 +283,7 @@ namespace IDRSNET {
         }
         public void Dispose() {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
     public class CIDRSColor {
@@ -302,7 +302,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSColor op_Assign(CIDRSColor argColorToAssign) {
-            if ((object)this != (object)argColorToAssign) {
+            if (this != argColorToAssign) {
                 m_bBlue = argColorToAssign.m_bBlue;
                 m_bGreen = argColorToAssign.m_bGreen;
                 m_bRed = argColorToAssign.m_bRed;
@@ -342,7 +342,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSLanguageCandidate op_Assign(CIDRSLanguageCandidate argLanguageCandidateToAssign) {
-            if ((object)this != (object)argLanguageCandidateToAssign) {
+            if (this != argLanguageCandidateToAssign) {
                 m_LanguageId = argLanguageCandidateToAssign.m_LanguageId;
                 m_ucConfidenceLevel = argLanguageCandidateToAssign.m_ucConfidenceLevel;
             }
@@ -375,7 +375,7 @@ namespace IDRSNET {
         }
         [System.Runtime.CompilerServices.SpecialName]
         public CIDRSDocAdvancedConfidence op_Assign(CIDRSDocAdvancedConfidence argAdvanceConfidenceToAssign) {
-            if ((object)this != (object)argAdvanceConfidenceToAssign) {
+            if (this != argAdvanceConfidenceToAssign) {
                 m_bOcrScore = argAdvanceConfidenceToAssign.m_bOcrScore;
                 m_bLexiconScore = argAdvanceConfidenceToAssign.m_bLexiconScore;
                 m_bTypographicScore = argAdvanceConfidenceToAssign.m_bTypographicScore;
@@ -424,14 +424,14 @@ namespace IDRSNET {
             if (strValue == null) {
                 return null;
             }
-            System.IntPtr pointer = new System.IntPtr((void*)strValue);
+            System.IntPtr pointer = new System.IntPtr(strValue);
             return System.Runtime.InteropServices.Marshal.PtrToStringUni(pointer);
         }
         public static unsafe string ConvertIdrsCstrToString(sbyte* strValue) {
             if (strValue == null) {
                 return null;
             }
-            System.IntPtr pointer = new System.IntPtr((void*)strValue);
+            System.IntPtr pointer = new System.IntPtr(strValue);
             return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pointer);
         }
         public static unsafe CIDRSRect ConvertIdrsRect(IDRS.IDRS_RECT* pRectangle) {
@@ -517,7 +517,7 @@ namespace IDRSNET {
         }
         public void Dispose() {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
 

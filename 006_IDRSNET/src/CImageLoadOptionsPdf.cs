@@ -43,8 +43,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool trueValue = true;
-            Module1.SetKeepAnnotations((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetKeepAnnotations((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, value ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -67,8 +66,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool trueValue = true;
-            Module1.SetAllowIncompleteRendering((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetAllowIncompleteRendering((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, value ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -91,8 +89,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool trueValue = true;
-            Module1.SetLoadTextContent((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetLoadTextContent((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, value ? 1 : 0);
             GC.KeepAlive(this);
         }
     }
@@ -115,8 +112,7 @@ public partial class CImageLoadOptionsPdf : CImageLoadOptions
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool trueValue = true;
-            Module1.SetAllowIncompleteTextLoading((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, (value == trueValue) ? 1 : 0);
+            Module1.SetAllowIncompleteTextLoading((IDRS.CImageLoadOptionsPdf*)this.m_objImageLoadOptions, value ? 1 : 0);
             GC.KeepAlive(this);
         }
     }

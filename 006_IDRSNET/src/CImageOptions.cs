@@ -211,11 +211,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				bool test;
-				int enabled;
-				test = true;
-				enabled = value == test ? 1 : 0;
-				Module1.SetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)this.m_objImageOptions, enabled);
+				Module1.SetTiffAppendToExistingFile((IDRS.CImageOptionsTiff*)this.m_objImageOptions, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -271,11 +267,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				bool test;
-				int enabled;
-				test = true;
-				enabled = value == test ? 1 : 0;
-				Module1.SetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)this.m_objImageOptions, enabled);
+				Module1.SetPdfAppendToExistingFile((IDRS.CImageOptionsPdf*)this.m_objImageOptions, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}

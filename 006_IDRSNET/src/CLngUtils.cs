@@ -26,8 +26,7 @@ namespace IDRSNET
         */
         static IDRS.IDRS_LANGUAGE ConvertToIdrsLanguage(Language lLng)
         {
-            IDRS.IDRS_LANGUAGE retVal = (IDRS.IDRS_LANGUAGE)lLng;
-            return (retVal);
+            return (IDRS.IDRS_LANGUAGE)lLng;
         }
 
         /**

@@ -20,17 +20,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetSeparateCharacters(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetSeparateCharacters(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -44,17 +43,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetEnableCleanupRectangles(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetEnableCleanupRectangles(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -68,17 +66,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetReadAlternativeSolutions(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetReadAlternativeSolutions(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -92,17 +89,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetFormatKeepDotLeaders(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetFormatKeepDotLeaders(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -116,17 +112,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetFavorTextOverLayout(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetFavorTextOverLayout(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -183,17 +178,16 @@ namespace IDRSNET
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				sbyte result;
+				bool result;
 				try
 				{
-					bool enabled = Module1.GetAdjustAnalysisForCameraImages(this.m_pOcrContxtAdvPar) == 1;
-					result = (sbyte)(enabled ? 1 : 0);
+					result = Module1.GetAdjustAnalysisForCameraImages(this.m_pOcrContxtAdvPar) == 1;
 				}
 				finally
 				{
 					GC.KeepAlive(this);
 				}
-				return result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -256,19 +250,17 @@ namespace IDRSNET
 		{
 			set
 			{
-				if (value == (string)null)
+				if (value == null)
 				{
 					Module1.ClearUserLexicon((IDRS.COcrContext*)this.m_pUnmanagedObject);
 				}
 				else
 				{
-					char* chPtr;
 					IntPtr intPtr =
 						Marshal.StringToHGlobalUni(value);
 					try
 					{
-						chPtr = (char*)intPtr.ToPointer();
-						Module1.SetUserLexicon((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)chPtr);
+						Module1.SetUserLexicon((IDRS.COcrContext*)this.m_pUnmanagedObject, (ushort*)intPtr);
 					}
 					finally
 					{

@@ -61,16 +61,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetPageFontIsBold(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsBold(this.m_pPageFont, value ? 1 : 0);
 			}
 		}
 		public unsafe bool IsItalic
@@ -92,16 +83,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetPageFontIsItalic(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsItalic(this.m_pPageFont, value ? 1 : 0);
 			}
 		}
 		public unsafe bool IsAsian
@@ -123,16 +105,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetPageFontIsAsian(this.m_pPageFont, nativeValue);
+				Module1.SetPageFontIsAsian(this.m_pPageFont, value ? 1 : 0);
 			}
 		}
 		public unsafe eFontFamilyType FamilyType

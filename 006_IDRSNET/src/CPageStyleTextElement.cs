@@ -29,16 +29,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsUnderlined(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlined(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -61,16 +52,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsBold(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsBold(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -93,16 +75,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsItalic(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsItalic(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -125,16 +98,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsDropCapital(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsDropCapital(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -157,16 +121,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsSuperscript(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsSuperscript(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -189,16 +144,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsSubscript(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsSubscript(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -221,16 +167,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsUnderlineStart(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlineStart(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}
@@ -253,16 +190,7 @@ namespace IDRSNET
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				int nativeValue;
-				if (!value)
-				{
-					nativeValue = 0;
-				}
-				else
-				{
-					nativeValue = 1;
-				}
-				Module1.SetTextStyleIsUnderlineEnd(this.m_pPageStyleTextElement, nativeValue);
+				Module1.SetTextStyleIsUnderlineEnd(this.m_pPageStyleTextElement, value ? 1 : 0);
 				GC.KeepAlive(this);
 			}
 		}

@@ -442,8 +442,7 @@ namespace IDRSNET {
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static bool ConvertIdrsBool(int bBoolean) {
-            bool result = bBoolean == 1;
-            return result;
+            return bBoolean == 1;
         }
         public static uint GetEnumeratorCount<T>(System.Collections.Generic.IEnumerable<T> argEnum) {
             uint count = 0u;

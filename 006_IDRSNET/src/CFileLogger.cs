@@ -21,9 +21,7 @@ namespace IDRSNET
 			string strMessage)
 		{
 			UTF8Encoding encoding = new UTF8Encoding(true);
-			byte[] bytes;
-			string line = strMessage + "\n";
-			bytes = encoding.GetBytes(line);
+			byte[] bytes = encoding.GetBytes(strMessage + "\n");
 			Monitor.Enter(this);
 			try
 			{
@@ -41,16 +39,10 @@ namespace IDRSNET
 		}
 		private void ReleaseResources()
 		{
-			System.IO.FileStream fileStream =
-				this.m_objFileStream;
-			if (fileStream != null)
+			if (this.m_objFileStream != null)
 			{
-				fileStream.Close();
-				System.IO.FileStream streamToDispose = this.m_objFileStream;
-				if (streamToDispose != null)
-				{
-					streamToDispose.Dispose();
-				}
+				this.m_objFileStream.Close();
+				this.m_objFileStream.Dispose();
 				this.m_objFileStream = null;
 			}
 		}

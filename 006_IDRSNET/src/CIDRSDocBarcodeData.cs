@@ -57,23 +57,14 @@ namespace IDRSNET
 			{
 				CIDRSDocBarcodeData other =
 					(CIDRSDocBarcodeData)argOther;
-				bool equal;
-				if ((this.m_objCoordinates.Equals(other.
+				return (this.m_objCoordinates.Equals(other.
 					m_objCoordinates) && this.m_strText == other.m_strText) && this.
 					m_iConfidence == other.m_iConfidence && this.m_evBarcodeType ==
 					other.m_evBarcodeType && this.m_iOrientation ==
 					other.m_iOrientation && this.
 					m_uiBarcodeEngineIdentifier == other.
 					m_uiBarcodeEngineIdentifier && this.m_uiCustomBarcodeType ==
-					other.m_uiCustomBarcodeType)
-				{
-					equal = true;
-				}
-				else
-				{
-					equal = false;
-				}
-				return equal;
+					other.m_uiCustomBarcodeType;
 			}
 			return false;
 		}

@@ -47,21 +47,12 @@ namespace IDRSNET
 			if (argOther != null && !(base.GetType() != argOther.GetType()))
 			{
 				CIDRSDocFont other = (CIDRSDocFont)argOther;
-				bool equal;
-				if (((((this.m_iSize == other.m_iSize) && this.
+				return ((((this.m_iSize == other.m_iSize) && this.
 					m_iStretch == other.m_iStretch) && this.
 					m_strFamilyName == other.m_strFamilyName) && this.
 					m_strFontName == other.m_strFontName) && this.m_iAttributes == other.
 					m_iAttributes && this.m_bFamilyType == other.
-					m_bFamilyType)
-				{
-					equal = true;
-				}
-				else
-				{
-					equal = false;
-				}
-				return equal;
+					m_bFamilyType;
 			}
 			return false;
 		}

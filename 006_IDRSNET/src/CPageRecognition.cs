@@ -143,7 +143,7 @@ namespace IDRSNET
         /// 
         public void RecognizeZones(CPage argPage, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bReadTextFormat)
         {
-            RecognizeZones(argPage, 0, 0u, bReadTextFormat);
+            RecognizeZones(argPage, RecognitionEngines.Ocr, 0u, bReadTextFormat);
             GC.KeepAlive(argPage);
             GC.KeepAlive(this);
         }

@@ -52,7 +52,7 @@ namespace IDRSNET
                 
                 try
                 {
-                    t = ConversionUtils.ConvertIdrsCWstrToString(Module1.GetAlternativeSolution((IDRS.CPageTextElementAlternative*)m_pUnmanagedObject));
+                    t = ConversionUtils.ConvertIdrsCWstrToString(Module1.GetAlternativeSolution(m_pUnmanagedObject));
                 }
                 finally
                 {
@@ -74,7 +74,7 @@ namespace IDRSNET
                 
                 try
                 {
-                    t = Module1.GetAlternativeConfidenceLevel((IDRS.CPageTextElementAlternative*)m_pUnmanagedObject);
+                    t = Module1.GetAlternativeConfidenceLevel(m_pUnmanagedObject);
                 }
                 finally
                 {
@@ -84,7 +84,7 @@ namespace IDRSNET
             }
             set
             {
-                Module1.SetAlternativeConfidenceLevel((IDRS.CPageTextElementAlternative*)m_pUnmanagedObject, value);
+                Module1.SetAlternativeConfidenceLevel(m_pUnmanagedObject, value);
                 GC.KeepAlive(this);
             }
         }

@@ -45,7 +45,7 @@ namespace IDRSNET
 		{
 			get
 			{
-				return (T)m_objObjPtrArrayAccessor.GetAt(iIndex);
+				return m_objObjPtrArrayAccessor.GetAt(iIndex);
 			}
 
 			set

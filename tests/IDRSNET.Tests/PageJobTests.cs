@@ -6,7 +6,7 @@ using Xunit;
 
 namespace IDRSNET.Tests
 {
-    // Issue 9: loading images, dark borders, layout analysis and recognition, PDF attachments and metadata, image plugins.
+    // Loading images, dark borders, layout analysis and recognition, PDF attachments and metadata, image plugins.
     public unsafe class PageJobTests : IDisposable
     {
         private readonly string m_strImage = Path.Combine(Path.GetTempPath(), "idrsnet-" + Guid.NewGuid().ToString("N") + ".png");

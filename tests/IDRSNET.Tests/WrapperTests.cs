@@ -6,7 +6,7 @@ using Xunit;
 
 namespace IDRSNET.Tests
 {
-    // Issue 8: logging, line reader, recognition model, exceptions, engine and licence information, settings.
+    // Logging, line reader, recognition model, exceptions, engine and licence information, settings.
     public class WrapperTests
     {
         [Fact]
